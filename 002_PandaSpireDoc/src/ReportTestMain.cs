@@ -2,6 +2,7 @@ using System;
 using Spire.Doc;
 using Spire.Doc.Collections;
 using Panda.DatabaseOp;
+using PD.Terminal.Util;
 namespace Panda.Spire.Doc
 {
     public class ReportTestMain

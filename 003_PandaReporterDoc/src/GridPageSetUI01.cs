@@ -3,8 +3,8 @@ using Panda.Reporter.Doc;
 using System.Windows.Forms;
 using System.Drawing;
 using Panda.DatabaseOp;
-using SOLVARIO.Terminal.Project;
-using SOLVARIO.Terminal.Util;
+using PD.Terminal.Project;
+using PD.Terminal.Util;
 namespace Panda.Reporter.Doc
 {
     public partial class GridPageSetUI01 : GridPageSetUIBase
@@ -20,7 +20,7 @@ namespace Panda.Reporter.Doc
             // The table is rebuilt on every call and replaces any earlier one, so the grid columns
             // are regenerated from this data source before the loop below styles them.
             mDataTable = ReportDataHelper.getReportDataTableForCeQi(ceqiItem,
-                SOLVARIO.Terminal.Project.OnlineUtilHelper.GroupItemKey, "tb_surveypoint");
+                PD.Terminal.Project.OnlineUtilHelper.GroupItemKey, "tb_surveypoint");
             this.gridControl1.DataSource = mDataTable;
             // Columns exist only after DataSource is set; styling them earlier would find none.
             for (int i = 0; i < gridView1.Columns.Count; i++)
@@ -54,7 +54,7 @@ namespace Panda.Reporter.Doc
 
                 // Keeps the label before the full-width colon and replaces the text after it with
                 // the survey time.
-                setEditValueSplitA1("A53", SOLVARIO.Terminal.Util.UtilBaseHelper.getDisplayTimeFromExDate(ceqi.TimeTag), '：');
+                setEditValueSplitA1("A53", PD.Terminal.Util.UtilBaseHelper.getDisplayTimeFromExDate(ceqi.TimeTag), '：');
 
                 setEditValueSplitA1("A41", projectItem.GCMC, '：');
 

@@ -315,9 +315,9 @@ namespace Panda.Reporter.Doc
             List<ITextEditRP> lst = getTextEdits();
             foreach (ITextEditRP rp in lst)
             {
-                // Only string or unknown-type fields are saved. Hashtable.Add throws on a repeated
-                // CName.
-                if (rp != null && rp.DataType == EnumRPDataType.enumString || rp.DataType == EnumRPDataType.enumUnkown)
+                // Only typed-in (enumFixed) or unknown-type fields are saved. Hashtable.Add throws on
+                // a repeated CName.
+                if (rp != null && rp.DataType == EnumRPDataType.enumFixed || rp.DataType == EnumRPDataType.enumUnkown)
                 {
                     tb.Add(rp.CName, rp.TextValue);
                 }
