@@ -356,7 +356,8 @@ namespace Panda.Spire.Doc
             return null;
         }
         /// <summary>
-        /// Counts pictures in document order across body paragraphs of the section, starting at 0.
+        /// Counts pictures in document order across body paragraphs of the section, then its tables,
+        /// starting at 0.
         /// </summary>
         public DocPicture getDocPicture(int pictureIndex, int sectionIndex = 0)
         {
@@ -389,10 +390,10 @@ namespace Panda.Spire.Doc
 
             foreach (ITable table in section.Tables)
             {
-                // Inside tables the search always asks for the first picture, whatever
-                // pictureIndex was.
-                DocPicture DocPicture = getDocPicture(table, 0);
+                // The count carries on into the tables: their pictures follow those already passed.
+                DocPicture DocPicture = getDocPicture(table, pictureIndex - argumentindex - 1);
                 if (DocPicture != null) return DocPicture;
+                for (int n = 0; getDocPicture(table, n) != null; n++) argumentindex++;
 
             }
 

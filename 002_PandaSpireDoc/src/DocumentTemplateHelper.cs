@@ -55,7 +55,8 @@ namespace Panda.Spire.Doc
                 // Every file in the folder is tried, whatever its extension. Files that LoadDoc
                 // rejects are left out of the collection.
                 string[] filenames = Directory.GetFiles(folder);
-               
+                // Listed by name, as NTFS lists them; other file systems give no order.
+                Array.Sort(filenames, StringComparer.OrdinalIgnoreCase);
                 foreach (string file in filenames)
                 {
                     
@@ -422,9 +423,8 @@ namespace Panda.Spire.Doc
                     {
                         return item;
                     }
-                    // The stored tag is trimmed but not lower-cased, while the key is lower-cased.
-                    // A tag containing capital letters therefore never matches here.
-                    if (item.TagStr.ToString().Trim() == name.ToLower().Trim())
+                    // The tag is matched the same way, ignoring case and surrounding spaces.
+                    if (item.TagStr.ToString().ToLower().Trim() == name.ToLower().Trim())
                     {
                         return item;
                     }

@@ -147,19 +147,19 @@ namespace Panda.Reporter.Doc
         }
 
         /// <summary>
-        /// Looks only at this control's direct children and compares tags case-insensitively. It
-        /// returns null when nothing matches.
+        /// Looks at the page's fields, wherever they stand, and compares their tags
+        /// case-insensitively. It returns null when nothing matches.
         /// </summary>
         public Control GetControlByTagStr(string tagStr)
         {
-            foreach (Control item in this.Controls)
+            foreach (ITextEditRP item in getTextEdits())
             {
                 if (item == null)
                     continue;
                 if (item.Tag == null || item.Tag.ToString().Trim().Length == 0)
                     continue;
                 if (item.Tag.ToString().ToLower() == tagStr.ToLower())
-                    return item;
+                    return item as Control;
             }
             return null;
         }
@@ -168,15 +168,15 @@ namespace Panda.Reporter.Doc
         public CollectionOfItemInfoWord GetCollectionOfItemWordTagInfo()
         {
             CollectionOfItemInfoWord collecWord = new CollectionOfItemInfoWord();
-            foreach (Control item in xtraScrollableControl1.Controls)
+            foreach (ITextEditRP item in getTextEdits())
             {
                 if (item == null)
                     continue;
                 if (item.Tag == null || item.Tag.ToString().Trim().Length == 0)
                     continue;
 
-                // Each entry pairs the control's Tag with its Text.
-                collecWord.AddItem(new IteminfoWord(item.Tag.ToString(), item.Text));
+                // Each entry pairs the field's Tag with its value.
+                collecWord.AddItem(new IteminfoWord(item.Tag.ToString(), item.TextValue));
             }
             return collecWord;
         }
@@ -269,9 +269,9 @@ namespace Panda.Reporter.Doc
             List<ITextEditRP> list = getTextEdits();
             foreach (ITextEditRP iText in list)
             { 
-                // Only values typed enumAuto or enumUnkown are saved, keyed by CName. A duplicate
+                // Only values typed enumFixed or enumUnkown are saved, keyed by CName. A duplicate
                 // CName would make Hashtable.Add throw.
-                if ((iText != null && iText.DataType == EnumRPDataType.enumAuto )||iText.DataType== EnumRPDataType.enumUnkown)
+                if ((iText != null && iText.DataType == EnumRPDataType.enumFixed )||iText.DataType== EnumRPDataType.enumUnkown)
                 {
                     hash.Add(iText.CName,iText.TextValue);
                 }

@@ -185,14 +185,14 @@ namespace Panda.Reporter.Doc
         #region 接口IReportParaSet
 
         /// <summary>
-        /// Only direct children of this control are searched and the tag match ignores case; nested
-        /// text edits are never returned.
+        /// The page's fields are searched, also those inside table panels, and the tag match
+        /// ignores case.
         /// </summary>
         public Control GetControlByTagStr(string tagStr)
         {
-            foreach (var item in this.Controls)
+            foreach (var item in getTextEdits())
             {
-                Control ctrl = item as Control;
+                ITextEditRP ctrl = item;
                 if (ctrl == null)
                     continue;
                 if (ctrl.Tag == null)
@@ -200,28 +200,28 @@ namespace Panda.Reporter.Doc
                 if (ctrl.Tag.ToString().Trim().Length<=0)
                     continue;
                 if (ctrl.Tag.ToString().ToLower() == tagStr.ToLower())
-                    return ctrl;
+                    return ctrl as Control;
             }
             return null;
         }
 
         /// <summary>
         /// Several fields share a Tag such as F112 across rows, so the result can hold repeated
-        /// tags in control order.
+        /// tags in field order.
         /// </summary>
         public CollectionOfItemInfoWord GetCollectionOfItemWordTagInfo()
         {
             CollectionOfItemInfoWord result = new CollectionOfItemInfoWord();
-            foreach (var item in xtraScrollableControl1.Controls)
+            foreach (var item in getTextEdits())
             {
-                Control ctrl = item as Control;
+                ITextEditRP ctrl = item;
                 if (ctrl == null)
                     continue;
                 if (ctrl.Tag == null)
                     continue;
                 if (ctrl.Tag.ToString().Trim().Length <= 0)
                     continue;
-                result.AddItem(new IteminfoWord(ctrl.Tag.ToString(), ctrl.Text));
+                result.AddItem(new IteminfoWord(ctrl.Tag.ToString(), ctrl.TextValue));
             }
             return result;
         }

@@ -188,16 +188,16 @@ namespace Panda.Reporter.Doc
         /// </summary>
         public Control GetControlByTagStr(string tagStr)
         {
-            // Searches only this control's direct children, not the scrollable area. Tags match
-            // case-insensitively but untrimmed, and the first match wins. A null tagStr throws.
-            foreach (Control control in this.Controls)
+            // Searches the fields of the scrollable area. Tags match case-insensitively but
+            // untrimmed, and the first match wins. A null tagStr throws.
+            foreach (ITextEditRP control in getTextEdits())
             {
                 if (control == null)
                     continue;
                 if (!(control.Tag != null && control.Tag.ToString().Trim().Length > 0))
                     continue;
                 if(control.Tag.ToString().ToLower() == tagStr.ToLower())
-                return control;
+                return control as Control;
             }
             return null;
         }
@@ -219,16 +219,15 @@ namespace Panda.Reporter.Doc
         public CollectionOfItemInfoWord GetCollectionOfItemWordTagInfo()
         {
             CollectionOfItemInfoWord col = new CollectionOfItemInfoWord();
-            // Unlike getTextEdits, this has no catch, so the base ScrollableControl exception
-            // reaches the caller. Only direct children with a non-blank Tag are listed, with the
-            // Tag used as both name and tag.
-            foreach (Control control in ScrollableControl.Controls)
+            // The fields that getTextEdits finds, with a non-blank Tag, are listed, with the Tag
+            // used as both name and tag and the field's value.
+            foreach (ITextEditRP control in getTextEdits())
             {
                 if (control == null)
                     continue;
                 if (!(control.Tag != null && control.Tag.ToString().Trim().Length > 0))
                     continue;
-                col.AddItem(new IteminfoWord(control.Tag.ToString(), control.Text));
+                col.AddItem(new IteminfoWord(control.Tag.ToString(), control.TextValue));
             }
             return col;
         }

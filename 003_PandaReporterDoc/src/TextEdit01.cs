@@ -7,8 +7,7 @@ using System.Windows.Forms;
 namespace Panda.Reporter.Doc
 {
     /// <summary>
-    /// Text editor control; InitializeComponent is not called by the constructor, so its size and
-    /// repository item are never applied.
+    /// Text editor control; the constructor applies its size and repository item.
     /// </summary>
     public class TextEdit01 : DevExpress.XtraEditors.TextEdit
     {
@@ -16,6 +15,7 @@ namespace Panda.Reporter.Doc
 
         public TextEdit01()
         {
+            InitializeComponent();
         }
         
         private void InitializeComponent()
