@@ -120,11 +120,14 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
+    /// <summary>A label that sizes itself to its text, unless its AutoSizeMode says otherwise.</summary>
     public class LabelControl : Label
     {
         private readonly AppearanceObject mAppearance = new AppearanceObject();
+        private LabelAutoSizeMode mAutoSizeMode = LabelAutoSizeMode.Default;
         public LabelControl()
         {
+            AutoSize = true;
             mAppearance.Changed += delegate
             {
                 mAppearance.ApplyTo(this);
@@ -132,7 +135,11 @@ namespace DevExpress.XtraEditors
             };
         }
         public AppearanceObject Appearance { get { return mAppearance; } }
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return mAutoSizeMode; }
+            set { mAutoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+        }
     }
 
     /// <summary>

@@ -30,6 +30,7 @@ namespace DevExpress.XtraGrid
             AllowUserToAddRows = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             BackgroundColor = Color.White;
+            EnableHeadersVisualStyles = false;
         }
 
         public List<BaseView> ViewCollection { get { return mViews; } }
