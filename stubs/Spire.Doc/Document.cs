@@ -217,6 +217,28 @@ namespace Spire.Doc
 
 namespace Spire.Doc.Collections
 {
+    /// <summary>The wrappers of a container's child elements of one kind, in document order.</summary>
+    public abstract class ElementCollection<TElement, TItem> : IEnumerable<TItem> where TElement : OpenXmlElement
+    {
+        internal ElementCollection(Document owner, OpenXmlElement container)
+        {
+            Owner = owner;
+            Container = container;
+        }
+
+        internal Document Owner { get; private set; }
+        internal OpenXmlElement Container { get; private set; }
+        internal abstract TItem Wrap(TElement element);
+
+        public int Count { get { return Container.Elements<TElement>().Count(); } }
+
+        public TItem this[int index] { get { return Wrap(Container.Elements<TElement>().ElementAt(index)); } }
+
+        public IEnumerator<TItem> GetEnumerator() { return Container.Elements<TElement>().ToList().Select(Wrap).GetEnumerator(); }
+
+        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
     public class SectionCollection : IEnumerable<Section>
     {
         private readonly Document mOwner;

@@ -10,6 +10,7 @@ using System.IO;
 using System.Linq;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
+using Spire.Doc.Collections;
 using Spire.Doc.Documents;
 using Spire.Doc.Fields;
 using Spire.Doc.Interface;
@@ -272,31 +273,15 @@ namespace Spire.Doc.Documents
         }
     }
 
-    public class ParagraphCollection : IEnumerable<Paragraph>
+    public class ParagraphCollection : ElementCollection<W.Paragraph, Paragraph>
     {
-        private readonly Document mOwner;
-        private readonly OpenXmlElement mContainer;
+        internal ParagraphCollection(Document owner, OpenXmlElement container) : base(owner, container) { }
 
-        internal ParagraphCollection(Document owner, OpenXmlElement container)
-        {
-            mOwner = owner;
-            mContainer = container;
-        }
-
-        public int Count { get { return mContainer.Elements<W.Paragraph>().Count(); } }
-
-        public Paragraph this[int index] { get { return new Paragraph(mOwner, mContainer.Elements<W.Paragraph>().ElementAt(index)); } }
+        internal override Paragraph Wrap(W.Paragraph element) { return new Paragraph(Owner, element); }
 
         public void Clear()
         {
-            foreach (W.Paragraph paragraph in mContainer.Elements<W.Paragraph>().ToList()) paragraph.Remove();
+            foreach (W.Paragraph paragraph in Container.Elements<W.Paragraph>().ToList()) paragraph.Remove();
         }
-
-        public IEnumerator<Paragraph> GetEnumerator()
-        {
-            return mContainer.Elements<W.Paragraph>().ToList().Select(p => new Paragraph(mOwner, p)).GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 }

@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using DocumentFormat.OpenXml;
+using Spire.Doc.Collections;
 using Spire.Doc.Documents;
 using Spire.Doc.Interface;
 using Spire.Doc.Tables;
@@ -81,88 +82,40 @@ namespace Spire.Doc.Tables
         }
     }
 
-    public class TableCollection : IEnumerable<Table>
+    public class TableCollection : ElementCollection<W.Table, Table>
     {
-        private readonly Document mOwner;
-        private readonly OpenXmlElement mContainer;
+        internal TableCollection(Document owner, OpenXmlElement container) : base(owner, container) { }
 
-        internal TableCollection(Document owner, OpenXmlElement container)
-        {
-            mOwner = owner;
-            mContainer = container;
-        }
-
-        public int Count { get { return mContainer.Elements<W.Table>().Count(); } }
-
-        public Table this[int index] { get { return new Table(mOwner, mContainer.Elements<W.Table>().ElementAt(index)); } }
-
-        public IEnumerator<Table> GetEnumerator()
-        {
-            return mContainer.Elements<W.Table>().ToList().Select(t => new Table(mOwner, t)).GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+        internal override Table Wrap(W.Table element) { return new Table(Owner, element); }
     }
 
-    public class RowCollection : IEnumerable<TableRow>
+    public class RowCollection : ElementCollection<W.TableRow, TableRow>
     {
-        private readonly Document mOwner;
-        private readonly W.Table mTable;
+        internal RowCollection(Document owner, W.Table table) : base(owner, table) { }
 
-        internal RowCollection(Document owner, W.Table table)
-        {
-            mOwner = owner;
-            mTable = table;
-        }
-
-        public int Count { get { return mTable.Elements<W.TableRow>().Count(); } }
-
-        public TableRow this[int index] { get { return new TableRow(mOwner, mTable.Elements<W.TableRow>().ElementAt(index)); } }
+        internal override TableRow Wrap(W.TableRow element) { return new TableRow(Owner, element); }
 
         public void Add(TableRow row)
         {
             if (row.Element.Parent != null) row.Element.Remove();
-            mTable.AppendChild(row.Element);
+            Container.AppendChild(row.Element);
         }
 
         /// <summary>Puts the row at the index, moving it there when it already stands in a table.</summary>
         public void Insert(int index, TableRow row)
         {
             if (row.Element.Parent != null) row.Element.Remove();
-            W.TableRow before = mTable.Elements<W.TableRow>().ElementAtOrDefault(index);
-            if (before == null) mTable.AppendChild(row.Element);
-            else mTable.InsertBefore(row.Element, before);
+            W.TableRow before = Container.Elements<W.TableRow>().ElementAtOrDefault(index);
+            if (before == null) Container.AppendChild(row.Element);
+            else Container.InsertBefore(row.Element, before);
         }
-
-        public IEnumerator<TableRow> GetEnumerator()
-        {
-            return mTable.Elements<W.TableRow>().ToList().Select(r => new TableRow(mOwner, r)).GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    public class CellCollection : IEnumerable<TableCell>
+    public class CellCollection : ElementCollection<W.TableCell, TableCell>
     {
-        private readonly Document mOwner;
-        private readonly W.TableRow mRow;
+        internal CellCollection(Document owner, W.TableRow row) : base(owner, row) { }
 
-        internal CellCollection(Document owner, W.TableRow row)
-        {
-            mOwner = owner;
-            mRow = row;
-        }
-
-        public int Count { get { return mRow.Elements<W.TableCell>().Count(); } }
-
-        public TableCell this[int index] { get { return new TableCell(mOwner, mRow.Elements<W.TableCell>().ElementAt(index)); } }
-
-        public IEnumerator<TableCell> GetEnumerator()
-        {
-            return mRow.Elements<W.TableCell>().ToList().Select(c => new TableCell(mOwner, c)).GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
+        internal override TableCell Wrap(W.TableCell element) { return new TableCell(Owner, element); }
     }
 }
 

@@ -33,6 +33,14 @@ namespace Enterprise.Tests
             return (ITextEditRP)page.Controls.Find(name, true).Single();
         }
 
+        /// <summary>The period's caption, its display date and the project's name, after their labels.</summary>
+        private static void AssertPeriodFields(Control page)
+        {
+            Assert.Equal("第  3  次", Value(page, "A32"));
+            Assert.Equal("测试日期：2026年12月01日", Value(page, "A53"));
+            Assert.Equal("工程名称：示例工程", Value(page, "A41"));
+        }
+
         [Fact]
         public void FrontPageSetUI_fills_edits_saves_and_loads_under_the_group()
         {
@@ -121,9 +129,7 @@ namespace Enterprise.Tests
             using (Make.Show(page))
             {
                 page.setValue(CeQi, Project, group);
-                Assert.Equal("第  3  次", Value(page, "A32"));
-                Assert.Equal("测试日期：2026年12月01日", Value(page, "A53"));
-                Assert.Equal("工程名称：示例工程", Value(page, "A41"));
+                AssertPeriodFields(page);
 
                 GridControl grid = Make.Find<GridControl>(page, "gridControl1");
                 Assert.Equal("点号", grid.Columns[0].HeaderText);
@@ -161,9 +167,7 @@ namespace Enterprise.Tests
             using (Make.Show(page))
             {
                 page.setValue(CeQi, Project, group);
-                Assert.Equal("第  3  次", Value(page, "A32"));
-                Assert.Equal("测试日期：2026年12月01日", Value(page, "A53"));
-                Assert.Equal("工程名称：示例工程", Value(page, "A41"));
+                AssertPeriodFields(page);
                 GridControl grid = Make.Find<GridControl>(page, "gridControl1");
                 Assert.Equal(7, grid.Columns.Count);
                 Assert.Equal("变化速率/mm·d˜¹", grid.Columns[6].HeaderText);
