@@ -190,9 +190,8 @@ namespace Panda.Reporter.Doc
         /// </summary>
         public Control GetControlByTagStr(string tagStr)
         {
-            foreach (var item in getTextEdits())
+            foreach (ITextEditRP ctrl in getTextEdits())
             {
-                ITextEditRP ctrl = item;
                 if (ctrl == null)
                     continue;
                 if (ctrl.Tag == null)
@@ -212,9 +211,8 @@ namespace Panda.Reporter.Doc
         public CollectionOfItemInfoWord GetCollectionOfItemWordTagInfo()
         {
             CollectionOfItemInfoWord result = new CollectionOfItemInfoWord();
-            foreach (var item in getTextEdits())
+            foreach (ITextEditRP ctrl in getTextEdits())
             {
-                ITextEditRP ctrl = item;
                 if (ctrl == null)
                     continue;
                 if (ctrl.Tag == null)

@@ -37,10 +37,10 @@ namespace Spire.Doc
 
 namespace Spire.Doc.Fields
 {
+    /// <summary>A text run of a paragraph.</summary>
     public class TextRange : ParagraphBase
     {
-        private readonly W.Run mRun;
-        internal TextRange(W.Run run) { mRun = run; }
+        internal TextRange() { }
         public override DocumentObjectType DocumentObjectType { get { return DocumentObjectType.TextRange; } }
     }
 
@@ -195,7 +195,7 @@ namespace Spire.Doc.Documents
                 foreach (W.Run run in mElement.Descendants<W.Run>())
                 {
                     List<W.Drawing> drawings = run.Descendants<W.Drawing>().ToList();
-                    if (drawings.Count == 0) items.Add(new TextRange(run));
+                    if (drawings.Count == 0) items.Add(new TextRange());
                     foreach (W.Drawing drawing in drawings) items.Add(new DocPicture(mOwner, drawing));
                 }
                 return items;
@@ -204,7 +204,8 @@ namespace Spire.Doc.Documents
 
         public TextRange AppendText(string text)
         {
-            return new TextRange(mElement.AppendChild(NewTextRun(text)));
+            mElement.AppendChild(NewTextRun(text));
+            return new TextRange();
         }
 
         public DocPicture AppendPicture(Image image)
