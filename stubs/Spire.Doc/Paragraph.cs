@@ -96,8 +96,10 @@ namespace Spire.Doc.Fields
                 part.FeedData(data);
             }
             mDrawing.Descendants<A.Blip>().First().Embed = mOwner.MainPart.GetIdOfPart(part);
-            SetSize((long)(image.Width * 72f / image.HorizontalResolution * EmuPerPoint),
-                (long)(image.Height * 72f / image.VerticalResolution * EmuPerPoint));
+            // An image made in memory may report no resolution: it is taken as 96 dpi.
+            float dpiX = image.HorizontalResolution > 0 ? image.HorizontalResolution : 96f;
+            float dpiY = image.VerticalResolution > 0 ? image.VerticalResolution : 96f;
+            SetSize((long)(image.Width * 72f / dpiX * EmuPerPoint), (long)(image.Height * 72f / dpiY * EmuPerPoint));
         }
 
         internal static W.Drawing NewInlineDrawing()
