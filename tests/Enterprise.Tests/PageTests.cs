@@ -134,6 +134,7 @@ namespace Enterprise.Tests
                 GridControl grid = Make.Find<GridControl>(page, "gridControl1");
                 Assert.Equal("点号", grid.Columns[0].HeaderText);
                 Assert.True(grid.Columns[0].ReadOnly);
+                Assert.Equal(DataGridViewContentAlignment.MiddleCenter, grid.Columns[0].HeaderCell.Style.Alignment);
                 grid.MainView.FocusedRowHandle = 1;
                 Application.DoEvents();
                 using (Bitmap picture = new Bitmap(grid.Width, grid.Height))
