@@ -2,7 +2,6 @@
 // replacement over DocumentFormat.OpenXml, holding only the members that 002_PandaSpireDoc and
 // 003_PandaReporterDoc call.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;

@@ -2,8 +2,6 @@
 // over DocumentFormat.OpenXml, holding only the members that 002_PandaSpireDoc and
 // 003_PandaReporterDoc call.
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Linq;
 using DocumentFormat.OpenXml;
 using Spire.Doc.Collections;
