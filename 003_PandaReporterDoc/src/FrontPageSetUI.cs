@@ -98,8 +98,8 @@ namespace Panda.Reporter.Doc
         /// <summary>
         /// Keeps the current label and replaces only the text after the first separator. For
         /// example, with "单位：旧" and value "新" the result is "单位：新". With "a：b：c" only "a" is kept,
-        /// giving "a：新". If the current text has no separator, or no text is set, the whole value
-        /// is replaced.
+        /// giving "a：新". If the current text has no separator, the new value already holds one,
+        /// or no text is set, the whole value is replaced, so the label is not doubled.
         /// </summary>
         public void setValueSplitA1(string code,string value,char splitchar='：')//对于存在"标签：内容"形式的值，保留标签只替换内容
         {
@@ -114,7 +114,7 @@ namespace Panda.Reporter.Doc
                         iText.EditValue = value;
                         return;
                     }
-                    if (iText.EditValue.ToString().Contains(splitchar.ToString()))
+                    if (iText.EditValue.ToString().Contains(splitchar.ToString()) && !value.Contains(splitchar.ToString()))
                     {
                         string[] str = iText.EditValue.ToString().Split(splitchar);
                         iText.EditValue = str[0] + splitchar.ToString() + value;
@@ -295,9 +295,8 @@ namespace Panda.Reporter.Doc
 
                 while (enu.MoveNext())
                 {
-                    // Saved values are merged through the label-preserving setter, so the label
-                    // currently in the control is kept and only the stored content after it is
-                    // used.
+                    // Saved values are merged through the label-preserving setter: a saved text that
+                    // holds the label replaces the whole text, so the label is not doubled.
                     setValueSplitA1(enu.Key.ToString(), enu.Value.ToString(), '：');
                 }
             }

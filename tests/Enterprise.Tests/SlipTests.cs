@@ -51,6 +51,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void FrontPageSetUI_keeps_a_project_name_that_holds_the_split_char()
+        {
+            ProjectItem project = new ProjectItem { Key = "P2", GCMC = "一期：主楼" };
+            GroupItem group = new GroupItem { Key = Guid.NewGuid().ToString("N") };
+            for (int round = 0; round < 2; round++)
+            {
+                FrontPageSetUI page = new FrontPageSetUI();
+                page.setValue(project, group);
+                Assert.Equal("一期：主楼", ((ITextEditRP)page.Controls.Find("F001", true).Single()).TextValue);
+                page.SaveConfig();
+            }
+        }
+
+        [Fact]
         public void setImage_counts_on_into_the_pictures_of_tables()
         {
             string dir = Make.TempDir();
