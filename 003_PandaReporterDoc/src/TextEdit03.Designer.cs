@@ -84,6 +84,7 @@ namespace Panda.Reporter.Doc
             this.ckFixed.Properties.Caption = "动态生成";
             this.ckFixed.Size = new System.Drawing.Size(72, 19);
             this.ckFixed.TabIndex = 0;
+            this.ckFixed.CheckedChanged += new System.EventHandler(this.ckFixed_CheckedChanged);
             // 
             // TextEdit03
             // 

@@ -125,6 +125,18 @@ namespace Panda.Reporter.Doc
         {
         }
 
+        private void ckFixed_CheckedChanged(object sender,EventArgs e)
+        {
+            if (ckFixed.Checked)
+            {
+                mEnumRpDataType = EnumRPDataType.enumAuto;
+            }
+            else
+            {
+                mEnumRpDataType = EnumRPDataType.enumFixed;
+            }
+        }
+
 
         BorderStyle ITextEditRP.BorderStyle
         {

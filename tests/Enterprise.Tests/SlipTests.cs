@@ -65,6 +65,20 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Ticking_F001s_box_keeps_it_out_of_what_FrontPageSetUI_saves()
+        {
+            GroupItem group = new GroupItem { Key = Guid.NewGuid().ToString("N") };
+            FrontPageSetUI page = new FrontPageSetUI();
+            page.setValue(Project, group);
+            Control field = page.Controls.Find("F001", true).Single();
+            ((DevExpress.XtraEditors.CheckEdit)field.Controls.Find("ckFixed", true).Single()).Checked = true;
+            page.SaveConfig();
+
+            Assert.False(PD.Terminal.Util.UtilConfigHelper.getConfigItemAsHash(group.Key).ContainsKey("F001"));
+            Assert.True(PD.Terminal.Util.UtilConfigHelper.getConfigItemAsHash(group.Key).ContainsKey("F002"));
+        }
+
+        [Fact]
         public void setImage_counts_on_into_the_pictures_of_tables()
         {
             string dir = Make.TempDir();
