@@ -74,8 +74,9 @@ namespace Enterprise.Tests
             ((DevExpress.XtraEditors.CheckEdit)field.Controls.Find("ckFixed", true).Single()).Checked = true;
             page.SaveConfig();
 
-            Assert.False(PD.Terminal.Util.UtilConfigHelper.getConfigItemAsHash(group.Key).ContainsKey("F001"));
-            Assert.True(PD.Terminal.Util.UtilConfigHelper.getConfigItemAsHash(group.Key).ContainsKey("F002"));
+            System.Collections.Hashtable saved = PD.Terminal.Util.UtilConfigHelper.getConfigItemAsHash(group.Key);
+            Assert.False(saved.ContainsKey("F001"));
+            Assert.True(saved.ContainsKey("F002"));
         }
 
         [Fact]
