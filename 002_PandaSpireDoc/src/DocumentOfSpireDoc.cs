@@ -182,13 +182,15 @@ namespace Panda.Spire.Doc
                     tableindex = this.mDocument.Sections[sectionindex].Tables.Count;
                 }
 
-                // A new empty table is always appended at the end of the section; the row template
-                // table is copied row by row as clones, so the source stays untouched.
+                // A new empty table is appended at the end of the section and then put at
+                // tableindex; the row template table is copied row by row as clones, so the source
+                // stays untouched.
                 ITable dtable = this.mDocument.Sections[sectionindex].AddTable();
                 for (int i = 0; i < table.Rows.Count; i++)
                     {
                         dtable.Rows.Add(table.Rows[i].Clone());
                     }
+                this.mDocument.Sections[sectionindex].Tables.Insert(tableindex, dtable);
                 return true;
             }
             catch (Exception)

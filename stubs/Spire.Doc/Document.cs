@@ -236,6 +236,18 @@ namespace Spire.Doc.Collections
 
         public IEnumerator<TItem> GetEnumerator() { return Container.Elements<TElement>().ToList().Select(Wrap).GetEnumerator(); }
 
+        /// <summary>
+        /// Puts the element before the one of its kind at the index, or last when there is none,
+        /// moving it there when it already stands somewhere.
+        /// </summary>
+        internal void InsertElement(int index, TElement element)
+        {
+            if (element.Parent != null) element.Remove();
+            TElement before = Container.Elements<TElement>().ElementAtOrDefault(index);
+            if (before == null) Container.AppendChild(element);
+            else Container.InsertBefore(element, before);
+        }
+
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 

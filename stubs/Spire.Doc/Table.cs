@@ -33,6 +33,8 @@ namespace Spire.Doc.Tables
             mElement = element;
         }
 
+        internal W.Table Element { get { return mElement; } }
+
         public RowCollection Rows { get { return new RowCollection(mOwner, mElement); } }
 
         /// <summary>Appends a row with as many cells as the last row, each holding an empty paragraph.</summary>
@@ -85,6 +87,12 @@ namespace Spire.Doc.Tables
         internal TableCollection(Document owner, OpenXmlElement container) : base(owner, container) { }
 
         internal override Table Wrap(W.Table element) { return new Table(Owner, element); }
+
+        /// <summary>Puts the table before the table at the index, or last when there is none.</summary>
+        public void Insert(int index, ITable table)
+        {
+            InsertElement(index, ((Table)table).Element);
+        }
     }
 
     public class RowCollection : ElementCollection<W.TableRow, TableRow>
@@ -102,10 +110,7 @@ namespace Spire.Doc.Tables
         /// <summary>Puts the row at the index, moving it there when it already stands in a table.</summary>
         public void Insert(int index, TableRow row)
         {
-            if (row.Element.Parent != null) row.Element.Remove();
-            W.TableRow before = Container.Elements<W.TableRow>().ElementAtOrDefault(index);
-            if (before == null) Container.AppendChild(row.Element);
-            else Container.InsertBefore(row.Element, before);
+            InsertElement(index, row.Element);
         }
     }
 

@@ -168,6 +168,9 @@ namespace Enterprise.Tests
 
             Assert.Equal(new[] { "h1", "h2", "1", "2", "3", "4", "end", "end", "a", "b", "1", "2", "3", "4", "a", "b", "1", "2", "3", "4" }, Make.Texts(path));
             Assert.Equal(3, document.TablesCount);
+            // A table index puts the copy before that table of the section.
+            Assert.True(document.InsertITable(document.getTable(0), 1));
+            Assert.Equal("h1", document.GetTableAsOfSpireDoc(1).GetText(0, 0));
         }
 
         [Fact]
