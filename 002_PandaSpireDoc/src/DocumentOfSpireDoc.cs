@@ -108,19 +108,24 @@ namespace Panda.Spire.Doc
         /// 添加图片
         /// </summary>
         /// <param name="picture"></param>
-        public void AppendAddPicture(string picture, int wdith=650)
+        /// <returns>false when the picture file can't be read or added</returns>
+        public bool AppendAddPicture(string picture, int wdith=650)
         {
             try
             {
                 Paragraph par = this.mDocument.LastSection.AddParagraph();
-                DocPicture pic = par.AppendPicture(Image.FromFile(picture).Clone() as Image);
+                // The picture takes a copy, so the file is released at once.
+                Image source = Image.FromFile(picture);
+                DocPicture pic = par.AppendPicture(source.Clone() as Image);
+                source.Dispose();
                 // Height must be computed before Width is overwritten, because the ratio uses the
                 // old width.
                 pic.Height = pic.Height * wdith / pic.Width;
                 pic.Width = wdith;
+                return true;
             }
             catch (Exception)
-            { }
+            { return false; }
         }
         /// <summary>
         /// Always appends a new paragraph to the last section.
@@ -341,6 +346,7 @@ namespace Panda.Spire.Doc
         public Paragraph getTextGraph(string tagStr, int sectionIndex = 0)
         {
             Section section = getSection(sectionIndex);
+            if (section == null) return null;
             for (int i = 0; i < section.Paragraphs.Count; i++)
             {
                 Paragraph p = section.Paragraphs[i];
@@ -367,6 +373,7 @@ namespace Panda.Spire.Doc
 
 
             Section section = getSection(sectionIndex);
+            if (section == null) return null;
             for (int i = 0; i < section.Paragraphs.Count; i++)
             {
                 Paragraph para = section.Paragraphs[i];

@@ -161,12 +161,13 @@ namespace Panda.Spire.Doc
         /// </summary>
         /// <param name="colList">列索引集合，为空时处理所有列</param>
         /// <param name="startrow">起始行</param>
-        public void SetAlign(List<int> colList,int startrow=1)
+        /// <returns>false when the alignment stopped partway</returns>
+        public bool SetAlign(List<int> colList,int startrow=1)
         {
             try
             {
                 // An empty colList means every cell in each row is centred, row by row. A null
-                // colList throws, and the empty catch hides that error.
+                // colList throws, and false is returned.
                 if (colList.Count > 0)
                 {
                     foreach (int col in colList)
@@ -196,10 +197,11 @@ namespace Panda.Spire.Doc
                         }
                     }
                 }
+                return true;
             }
             catch
             {
-                
+                return false;
             }
 
         }
