@@ -72,9 +72,10 @@ namespace Panda.Reporter.Doc
 
             mProjectItem = projectItem;
             mGroupItem = groupItem;
-            // Sets the project name and the current report date, then LoadConfig runs last, so any
-            // previously saved values for this key replace them.
-            setValue("F001", projectItem.GCMC);  //工程名称
+            // Sets the project name (when there is a project) and the current report date, then
+            // LoadConfig runs last, so any previously saved values for this key replace them.
+            if (projectItem != null)
+                setValue("F001", projectItem.GCMC);  //工程名称
             setValue("F003", UtilBaseHelper.getDisplayTimeFromExDate(SysRuntimeUtil.FormatTimeEx(DateTime.Now)));//报告时间
 
 

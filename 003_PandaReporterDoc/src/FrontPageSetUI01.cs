@@ -58,9 +58,9 @@ namespace Panda.Reporter.Doc
         #region Public Method
 
         /// <summary>
-        /// Fills the cover from the project: F001 gets the project name and F003 today's date, and
-        /// both are marked as required. LoadConfig runs last, so saved settings override these
-        /// defaults.
+        /// Fills the cover from the project: F001 gets the project name (when there is a project) and
+        /// F003 today's date, and both are marked as required. LoadConfig runs last, so saved
+        /// settings override these defaults.
         /// </summary>
         public override void setValue(PD.Terminal.Project.CeQiItem ceqi, PD.Terminal.Project.ProjectItem projectItem, PD.Terminal.Project.GroupItem groupItem)
         {
@@ -72,7 +72,8 @@ namespace Panda.Reporter.Doc
                 #region 工程名称
                 // The Tag strings match the designer control names, such as "F001"; renaming a
                 // control without its Tag breaks this lookup.
-                this.setEditValue("F001", projectItem.GCMC);
+                if (projectItem != null)
+                    this.setEditValue("F001", projectItem.GCMC);
                 #endregion
 
                 #region 时间

@@ -62,12 +62,13 @@ namespace Panda.Reporter.Doc
             mGroupItem = groupItem;
             mCeQiItem = ceqi;
             mProjectItem = projectItem;
-            // ceqi and projectItem are dereferenced without a null check; both must be non-null
-            // even though groupItem may be null.
+            // ceqi is dereferenced without a null check; it must be non-null even though groupItem
+            // and projectItem may be null.
             setValue("A32", ceqi.QiCap);
             //融合时间
             setValueSplitA1("A53", UtilBaseHelper.getDisplayTimeFromExDate(ceqi.TimeTag),'：');          
-            setValueSplitA1("A41", projectItem.GCMC);
+            if (projectItem != null)
+                setValueSplitA1("A41", projectItem.GCMC);
             // These three fields are flagged for checking because their values are filled in from
             // the survey data.
             setNeedChecked("A32", true);

@@ -56,7 +56,8 @@ namespace Panda.Reporter.Doc
                 // the survey time.
                 setEditValueSplitA1("A53", PD.Terminal.Util.UtilBaseHelper.getDisplayTimeFromExDate(ceqi.TimeTag), '：');
 
-                setEditValueSplitA1("A41", projectItem.GCMC, '：');
+                if (projectItem != null)
+                    setEditValueSplitA1("A41", projectItem.GCMC, '：');
 
                 // Only these three fields are flagged for checking; the rest keep NeedCheck false
                 // from the designer.

@@ -75,6 +75,11 @@ namespace Enterprise.Tests
                 Assert.Contains("\n", Value(next, "F001"));
                 Assert.Equal("月报：第一期", Value(next, "F002"));
             }
+
+            // Without a project, the group's saved values still load.
+            FrontPageSetUI noProject = new FrontPageSetUI();
+            noProject.setValue(null, group);
+            Assert.Equal("月报：第一期", Value(noProject, "F002"));
         }
 
         [Fact]
@@ -102,7 +107,7 @@ namespace Enterprise.Tests
             FrontPageSetUI01 next = new FrontPageSetUI01();
             using (Make.Show(next))
             {
-                next.setValue(CeQi, Project, group);
+                next.setValue(CeQi, null, group);
                 Assert.Equal("新标题", Value(next, "F002"));
             }
         }
@@ -154,7 +159,7 @@ namespace Enterprise.Tests
             GridPageSetUI next = new GridPageSetUI();
             using (Make.Show(next))
             {
-                next.setValue(CeQi, Project, group);
+                next.setValue(CeQi, null, group);
                 Assert.Equal("天气：雨", Value(next, "A43"));
             }
         }
@@ -182,7 +187,7 @@ namespace Enterprise.Tests
             GridPageSetUI01 next = new GridPageSetUI01();
             using (Make.Show(next))
             {
-                next.setValue(CeQi, Project, group);
+                next.setValue(CeQi, null, group);
                 Assert.Equal("天气：阴", Value(next, "A43"));
             }
         }
