@@ -270,9 +270,9 @@ namespace Panda.Reporter.Doc
             List<ITextEditRP> list = getTextEdits();
             foreach (ITextEditRP iText in list)
             { 
-                // Only values typed enumFixed or enumUnkown are saved, keyed by CName. A duplicate
-                // CName would make Hashtable.Add throw.
-                if ((iText != null && iText.DataType == EnumRPDataType.enumFixed )||iText.DataType== EnumRPDataType.enumUnkown)
+                // Only values typed enumFixed or enumUnkown are saved, keyed by CName. Of edits that
+                // share a CName only the first is saved, as initHash keeps only the first.
+                if (((iText != null && iText.DataType == EnumRPDataType.enumFixed )||iText.DataType== EnumRPDataType.enumUnkown) && !hash.Contains(iText.CName))
                 {
                     hash.Add(iText.CName,iText.TextValue);
                 }

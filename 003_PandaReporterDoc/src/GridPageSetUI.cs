@@ -324,9 +324,10 @@ namespace Panda.Reporter.Doc
                 // rather than added.
                 if ((item == null || item.DataType != EnumRPDataType.enumFixed) && item.DataType != EnumRPDataType.enumUnkown)
                     continue;
-                // Hashtable.Add throws on a duplicate CName, so every text edit must carry a
-                // distinct CName or the save fails.
-                list.Add(item.CName, item.TextValue);
+                // Of text edits that share a CName only the first is saved, as initHash keeps only
+                // the first.
+                if (!list.Contains(item.CName))
+                    list.Add(item.CName, item.TextValue);
             }
             return list;
         }

@@ -314,9 +314,9 @@ namespace Panda.Reporter.Doc
             List<ITextEditRP> lst = getTextEdits();
             foreach (ITextEditRP rp in lst)
             {
-                // Only typed-in (enumFixed) or unknown-type fields are saved. Hashtable.Add throws on
-                // a repeated CName.
-                if (rp != null && rp.DataType == EnumRPDataType.enumFixed || rp.DataType == EnumRPDataType.enumUnkown)
+                // Only typed-in (enumFixed) or unknown-type fields are saved. Of editors that
+                // share a CName only the first is saved, as initHash keeps only the first.
+                if ((rp != null && rp.DataType == EnumRPDataType.enumFixed || rp.DataType == EnumRPDataType.enumUnkown) && !tb.Contains(rp.CName))
                 {
                     tb.Add(rp.CName, rp.TextValue);
                 }

@@ -63,6 +63,8 @@ namespace Enterprise.Tests
 
                 Field(page, "F001").TextValue = "示例工程\r\n二期";
                 Field(page, "F002").TextValue = "月报：第一期";
+                // A later field under F002's name neither stops the save nor takes F002's place.
+                ((Control)Field(page, "F153")).Name = "F002";
                 save.PerformClick();
                 saved = Value(page, "F001");
             }
@@ -153,6 +155,7 @@ namespace Enterprise.Tests
 
                 Make.Find<CheckButton>(page, "btnEditC").Checked = true;
                 Field(page, "A43").TextValue = "天气：雨";
+                ((Control)Field(page, "A21")).Name = "A43";
                 Make.Find<SimpleButton>(page, "btnSaveB").PerformClick();
             }
 
@@ -181,6 +184,7 @@ namespace Enterprise.Tests
 
                 page.ckEdit.Checked = true;
                 Field(page, "A43").TextValue = "天气：阴";
+                ((Control)Field(page, "A21")).Name = "A43";
                 Make.Find<SimpleButton>(page, "btnSaveB").PerformClick();
             }
 
