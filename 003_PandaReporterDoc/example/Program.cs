@@ -93,8 +93,9 @@ namespace Panda.Reporter.Doc.Example
         {
             IReportParaSet page = (IReportParaSet)mTabs.SelectedTab.Controls[0];
             ReportModelItemBase report = ReportModelItemBase.CreateReportModelItem(mTemplate);
-            report.CollectionOfItemWordTagInfo.UpdateValue(page.GetCollectionOfItemWordTagInfo());
-            bool saved = report.SaveTo(mOutput);
+            if (report != null)
+                report.CollectionOfItemWordTagInfo.UpdateValue(page.GetCollectionOfItemWordTagInfo());
+            bool saved = report != null && report.SaveTo(mOutput);
             mStatus.Text = saved ? "报表已保存：" + mOutput : "报表未保存（见 Panda.log）";
             return saved;
         }

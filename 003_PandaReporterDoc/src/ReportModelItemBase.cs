@@ -26,6 +26,9 @@ namespace Panda.Reporter.Doc
             {
                 ReportModelItemBase vItem = new ReportModelItemBase();
                 vItem.InitByTemplateDoc(templateFullName);
+                // A missing template or .config, or one that names no tag, leaves nothing to fill.
+                if (vItem.CollectionOfItemWordTagInfo.Count == 0)
+                    throw new InvalidDataException("模板配置文件中没有标签：" + templateFullName);
                 return vItem;
             }
             catch (Exception exc)

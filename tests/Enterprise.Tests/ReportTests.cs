@@ -38,6 +38,8 @@ namespace Enterprise.Tests
             Assert.Equal(2, report.CollectionOfItemWordTagInfo.Count);
             Assert.True(report.SaveTo(output));
             Assert.Equal(new[] { "工程：示例工程", "日期：2026年12月01日", "F003X" }, Make.Texts(output));
+            // A template without its .config gives no item.
+            Assert.Null(ReportModelItemBase.CreateReportModelItem(Make.Docx(Path.Combine(dir, "bare.docx"), Make.Para("F001"))));
         }
 
         [Fact]
@@ -55,6 +57,9 @@ namespace Enterprise.Tests
 
                 Assert.True(form.BuildReport());
                 Assert.Contains("已保存", form.Status);
+                File.Delete(Path.Combine(dir, "template.config"));
+                Assert.False(form.BuildReport());
+                Assert.Contains("未保存", form.Status);
             }
             Assert.Equal(new[] { "工程：示例工程", "日期：" + Make.Today, "F003X" }, Make.Texts(output));
         }
