@@ -142,14 +142,15 @@ namespace Panda.Reporter.Doc
             // scanned for tags.
             document.LoadFromFile(FileNameOfTemplate);
             ReplaceDocumentTagValues(document);
-            AddReportData();
+            AddReportData(document);
             return document;
         }
 
         /// <summary>
         /// 增加Word报表数据
         /// </summary>
-        public virtual void AddReportData()
+        /// <param name="document">the report being generated</param>
+        public virtual void AddReportData(Document document)
         {
         }
 

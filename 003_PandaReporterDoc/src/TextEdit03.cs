@@ -42,12 +42,15 @@ namespace Panda.Reporter.Doc
                 if (textEdit1.Text.Trim().Length <= 0)
                 {
                     ckFixed.ForeColor = Color.Black;
-                    ckFixed.Font = new Font(ckFixed.Font.FontFamily, ckFixed.Font.Size, FontStyle.Regular);
+                    // A new font only when the style changes, not on every call.
+                    if (ckFixed.Font.Bold)
+                        ckFixed.Font = new Font(ckFixed.Font.FontFamily, ckFixed.Font.Size, FontStyle.Regular);
                 }
                 else
                 {
                     ckFixed.ForeColor = Color.Red;
-                    ckFixed.Font =new Font(ckFixed.Font.FontFamily, ckFixed.Font.Size, FontStyle.Bold);
+                    if (!ckFixed.Font.Bold)
+                        ckFixed.Font =new Font(ckFixed.Font.FontFamily, ckFixed.Font.Size, FontStyle.Bold);
                 }
 
             }
