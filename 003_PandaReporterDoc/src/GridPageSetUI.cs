@@ -46,8 +46,8 @@ namespace Panda.Reporter.Doc
                     mConfigTag = "mconfigtag";
 
 
-            // Point rows are appended without clearing, so calling setValue twice lists every
-            // point twice.
+            // The rows of an earlier call are cleared first, so only this group's points are listed.
+            mDataTable.Rows.Clear();
             if (groupItem != null)
             {
                 List<IPointItem> points = PointUtil.getItemPointsByGroupKey(groupItem.Key,"",DBUtil.TB_tb_surveypoint);

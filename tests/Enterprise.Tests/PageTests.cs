@@ -124,6 +124,8 @@ namespace Enterprise.Tests
                 page.setValue(CeQi, Project, new GroupItem { Key = "G1" });
                 GridControl grid = Make.Find<GridControl>(page, "gridControl1");
                 Assert.Equal(new[] { "JC-01", "JC-02" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                page.setValue(CeQi, Project, new GroupItem { Key = "G2" });
+                Assert.Equal(new[] { "OTHER-01" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
             }
         }
 
