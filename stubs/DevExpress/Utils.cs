@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.Utils (appearance settings, alignment, tool tips): a small working
-// replacement on System.Windows.Forms, holding only what 003_PandaReporterDoc uses.
+// replacement on System.Windows.Forms, holding only what Panda.Reporter.Doc uses.
 using System;
 using System.ComponentModel;
 using System.Drawing;

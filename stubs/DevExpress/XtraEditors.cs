@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraEditors (text, memo and check editors, buttons, labels, panels):
 // a small working replacement built on the System.Windows.Forms controls, holding only what
-// 003_PandaReporterDoc uses.
+// Panda.Reporter.Doc uses.
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraGrid (GridControl, GridView, GridColumn, CustomDrawCell): a small
 // working replacement over the System.Windows.Forms DataGridView, holding only what
-// 003_PandaReporterDoc uses.
+// Panda.Reporter.Doc uses.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

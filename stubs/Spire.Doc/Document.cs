@@ -1,6 +1,6 @@
 // Stand-in for the Spire.Doc Word library (Document, Section, SectionCollection): a small working
 // replacement over DocumentFormat.OpenXml that reads and writes .docx content, holding only the
-// members that 002_PandaSpireDoc and 003_PandaReporterDoc call.
+// members that Panda.Spire.Doc and Panda.Reporter.Doc call.
 using System;
 using System.Collections;
 using System.Collections.Generic;

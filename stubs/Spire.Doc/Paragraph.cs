@@ -1,6 +1,6 @@
 // Stand-in for the Spire.Doc Word library (paragraphs, text ranges and pictures): a small working
-// replacement over DocumentFormat.OpenXml, holding only the members that 002_PandaSpireDoc and
-// 003_PandaReporterDoc call.
+// replacement over DocumentFormat.OpenXml, holding only the members that Panda.Spire.Doc and
+// Panda.Reporter.Doc call.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

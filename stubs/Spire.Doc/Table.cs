@@ -1,6 +1,6 @@
 // Stand-in for the Spire.Doc Word library (tables, rows and cells): a small working replacement
-// over DocumentFormat.OpenXml, holding only the members that 002_PandaSpireDoc and
-// 003_PandaReporterDoc call.
+// over DocumentFormat.OpenXml, holding only the members that Panda.Spire.Doc and
+// Panda.Reporter.Doc call.
 using System;
 using System.Linq;
 using DocumentFormat.OpenXml;
