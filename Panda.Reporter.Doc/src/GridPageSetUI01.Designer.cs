@@ -55,7 +55,7 @@ namespace Panda.Reporter.Doc
             this.A12 = new Panda.Reporter.Doc.TextEdit02();
             this.A11 = new Panda.Reporter.Doc.TextEdit02();
             this.A13 = new Panda.Reporter.Doc.TextEdit02();
-            ((System.Windows.Forms.Control)this.xtraScrollableControl1).SuspendLayout();
+            this.xtraScrollableControl1.SuspendLayout();
             this.tableLayoutPanel2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)this.gridControl1).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.gridView1).BeginInit();
@@ -70,19 +70,19 @@ namespace Panda.Reporter.Doc
             // 
             this.xtraScrollableControl1.Appearance.BackColor = System.Drawing.Color.White;
             this.xtraScrollableControl1.Appearance.Options.UseBackColor = true;
-            ((System.Windows.Forms.Control)(object)this.xtraScrollableControl1).Controls.Add((System.Windows.Forms.Control)(object)this.tableLayoutPanel2);
-            ((System.Windows.Forms.Control)(object)this.xtraScrollableControl1).Controls.Add((System.Windows.Forms.Control)(object)this.gridControl1);
-            ((System.Windows.Forms.Control)(object)this.xtraScrollableControl1).Controls.Add((System.Windows.Forms.Control)(object)this.tableLayoutPanel9);
-            ((System.Windows.Forms.Control)(object)this.xtraScrollableControl1).Controls.Add((System.Windows.Forms.Control)(object)this.tableLayoutPanel4);
-            ((System.Windows.Forms.Control)(object)this.xtraScrollableControl1).Controls.Add((System.Windows.Forms.Control)(object)this.tableLayoutPanel8);
-            ((System.Windows.Forms.Control)(object)this.xtraScrollableControl1).Controls.Add((System.Windows.Forms.Control)(object)this.tableLayoutPanel1);
-            ((System.Windows.Forms.Control)(object)this.xtraScrollableControl1).Controls.Add((System.Windows.Forms.Control)(object)this.tableLayoutPanel7);
+            this.xtraScrollableControl1.Controls.Add(this.tableLayoutPanel2);
+            this.xtraScrollableControl1.Controls.Add(this.gridControl1);
+            this.xtraScrollableControl1.Controls.Add(this.tableLayoutPanel9);
+            this.xtraScrollableControl1.Controls.Add(this.tableLayoutPanel4);
+            this.xtraScrollableControl1.Controls.Add(this.tableLayoutPanel8);
+            this.xtraScrollableControl1.Controls.Add(this.tableLayoutPanel1);
+            this.xtraScrollableControl1.Controls.Add(this.tableLayoutPanel7);
             this.xtraScrollableControl1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.xtraScrollableControl1.FireScrollEventOnMouseWheel = true;
-            ((System.Windows.Forms.Control)(object)this.xtraScrollableControl1).Location = new System.Drawing.Point(0, 28);
+            this.xtraScrollableControl1.Location = new System.Drawing.Point(0, 28);
             this.xtraScrollableControl1.Name = "xtraScrollableControl1";
-            ((System.Windows.Forms.Control)(object)this.xtraScrollableControl1).Size = new System.Drawing.Size(1006, 578);
-            ((System.Windows.Forms.Control)(object)this.xtraScrollableControl1).TabIndex = 6;
+            this.xtraScrollableControl1.Size = new System.Drawing.Size(1006, 578);
+            this.xtraScrollableControl1.TabIndex = 6;
             // 
             // tableLayoutPanel2
             // 
@@ -90,16 +90,16 @@ namespace Panda.Reporter.Doc
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333f));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333f));
             this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333f));
-            this.tableLayoutPanel2.Controls.Add((System.Windows.Forms.Control)(object)this.A82, 1, 0);
-            this.tableLayoutPanel2.Controls.Add((System.Windows.Forms.Control)(object)this.A81, 0, 0);
-            this.tableLayoutPanel2.Controls.Add((System.Windows.Forms.Control)(object)this.A83, 2, 0);
+            this.tableLayoutPanel2.Controls.Add(this.A82, 1, 0);
+            this.tableLayoutPanel2.Controls.Add(this.A81, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.A83, 2, 0);
             this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Top;
-            ((System.Windows.Forms.Control)(object)this.tableLayoutPanel2).Location = new System.Drawing.Point(0, 545);
+            this.tableLayoutPanel2.Location = new System.Drawing.Point(0, 545);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             this.tableLayoutPanel2.RowCount = 1;
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50f));
             this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28f));
-            ((System.Windows.Forms.Control)(object)this.tableLayoutPanel2).Size = new System.Drawing.Size(1006, 28);
+            this.tableLayoutPanel2.Size = new System.Drawing.Size(1006, 28);
             this.tableLayoutPanel2.TabIndex = 27;
             // 
             // A82
@@ -111,11 +111,11 @@ namespace Panda.Reporter.Doc
             this.A82.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A82.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A82.EditValue = "";
-            ((System.Windows.Forms.Control)(object)this.A82).Location = new System.Drawing.Point(338, 3);
+            this.A82.Location = new System.Drawing.Point(338, 3);
             this.A82.Name = "A82";
             this.A82.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A82).Size = new System.Drawing.Size(329, 22);
-            ((System.Windows.Forms.Control)(object)this.A82).TabIndex = 1;
+            this.A82.Size = new System.Drawing.Size(329, 22);
+            this.A82.TabIndex = 1;
             this.A82.Tag = "F112";
             this.A82.TextValue = "";
             // 
@@ -128,11 +128,11 @@ namespace Panda.Reporter.Doc
             this.A81.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A81.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A81.EditValue = "项目负责人：张工 李工";
-            ((System.Windows.Forms.Control)(object)this.A81).Location = new System.Drawing.Point(3, 3);
+            this.A81.Location = new System.Drawing.Point(3, 3);
             this.A81.Name = "A81";
             this.A81.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A81).Size = new System.Drawing.Size(329, 22);
-            ((System.Windows.Forms.Control)(object)this.A81).TabIndex = 0;
+            this.A81.Size = new System.Drawing.Size(329, 22);
+            this.A81.TabIndex = 0;
             this.A81.Tag = "F111";
             this.A81.TextValue = "项目负责人：张工 李工";
             // 
@@ -145,22 +145,22 @@ namespace Panda.Reporter.Doc
             this.A83.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A83.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A83.EditValue = " 监测单位：示例监测有限公司";
-            ((System.Windows.Forms.Control)(object)this.A83).Location = new System.Drawing.Point(673, 3);
+            this.A83.Location = new System.Drawing.Point(673, 3);
             this.A83.Name = "A83";
             this.A83.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A83).Size = new System.Drawing.Size(330, 22);
-            ((System.Windows.Forms.Control)(object)this.A83).TabIndex = 2;
+            this.A83.Size = new System.Drawing.Size(330, 22);
+            this.A83.TabIndex = 2;
             this.A83.Tag = "F113";
             this.A83.TextValue = " 监测单位：示例监测有限公司";
             // 
             // gridControl1
             // 
             this.gridControl1.Dock = System.Windows.Forms.DockStyle.Top;
-            ((System.Windows.Forms.Control)(object)this.gridControl1).Location = new System.Drawing.Point(0, 140);
+            this.gridControl1.Location = new System.Drawing.Point(0, 140);
             this.gridControl1.MainView = this.gridView1;
             this.gridControl1.Name = "gridControl1";
-            ((System.Windows.Forms.Control)(object)this.gridControl1).Size = new System.Drawing.Size(1006, 405);
-            ((System.Windows.Forms.Control)(object)this.gridControl1).TabIndex = 35;
+            this.gridControl1.Size = new System.Drawing.Size(1006, 405);
+            this.gridControl1.TabIndex = 35;
             this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gridView1 });
             // 
             // gridView1
@@ -178,16 +178,16 @@ namespace Panda.Reporter.Doc
             this.tableLayoutPanel9.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333f));
             this.tableLayoutPanel9.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333f));
             this.tableLayoutPanel9.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333f));
-            this.tableLayoutPanel9.Controls.Add((System.Windows.Forms.Control)(object)this.A52, 1, 0);
-            this.tableLayoutPanel9.Controls.Add((System.Windows.Forms.Control)(object)this.A51, 0, 0);
-            this.tableLayoutPanel9.Controls.Add((System.Windows.Forms.Control)(object)this.A53, 2, 0);
+            this.tableLayoutPanel9.Controls.Add(this.A52, 1, 0);
+            this.tableLayoutPanel9.Controls.Add(this.A51, 0, 0);
+            this.tableLayoutPanel9.Controls.Add(this.A53, 2, 0);
             this.tableLayoutPanel9.Dock = System.Windows.Forms.DockStyle.Top;
-            ((System.Windows.Forms.Control)(object)this.tableLayoutPanel9).Location = new System.Drawing.Point(0, 112);
+            this.tableLayoutPanel9.Location = new System.Drawing.Point(0, 112);
             this.tableLayoutPanel9.Name = "tableLayoutPanel9";
             this.tableLayoutPanel9.RowCount = 1;
             this.tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50f));
             this.tableLayoutPanel9.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28f));
-            ((System.Windows.Forms.Control)(object)this.tableLayoutPanel9).Size = new System.Drawing.Size(1006, 28);
+            this.tableLayoutPanel9.Size = new System.Drawing.Size(1006, 28);
             this.tableLayoutPanel9.TabIndex = 22;
             // 
             // A52
@@ -199,11 +199,11 @@ namespace Panda.Reporter.Doc
             this.A52.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A52.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A52.EditValue = "计算者：王工";
-            ((System.Windows.Forms.Control)(object)this.A52).Location = new System.Drawing.Point(338, 3);
+            this.A52.Location = new System.Drawing.Point(338, 3);
             this.A52.Name = "A52";
             this.A52.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A52).Size = new System.Drawing.Size(329, 22);
-            ((System.Windows.Forms.Control)(object)this.A52).TabIndex = 1;
+            this.A52.Size = new System.Drawing.Size(329, 22);
+            this.A52.TabIndex = 1;
             this.A52.Tag = "F112";
             this.A52.TextValue = "计算者：王工";
             // 
@@ -216,11 +216,11 @@ namespace Panda.Reporter.Doc
             this.A51.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A51.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A51.EditValue = "测试者：刘工";
-            ((System.Windows.Forms.Control)(object)this.A51).Location = new System.Drawing.Point(3, 3);
+            this.A51.Location = new System.Drawing.Point(3, 3);
             this.A51.Name = "A51";
             this.A51.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A51).Size = new System.Drawing.Size(329, 22);
-            ((System.Windows.Forms.Control)(object)this.A51).TabIndex = 0;
+            this.A51.Size = new System.Drawing.Size(329, 22);
+            this.A51.TabIndex = 0;
             this.A51.Tag = "F111";
             this.A51.TextValue = "测试者：刘工";
             // 
@@ -233,11 +233,11 @@ namespace Panda.Reporter.Doc
             this.A53.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A53.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A53.EditValue = "测试日期：2015年04月03日";
-            ((System.Windows.Forms.Control)(object)this.A53).Location = new System.Drawing.Point(673, 3);
+            this.A53.Location = new System.Drawing.Point(673, 3);
             this.A53.Name = "A53";
             this.A53.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A53).Size = new System.Drawing.Size(330, 22);
-            ((System.Windows.Forms.Control)(object)this.A53).TabIndex = 2;
+            this.A53.Size = new System.Drawing.Size(330, 22);
+            this.A53.TabIndex = 2;
             this.A53.Tag = "F113";
             this.A53.TextValue = "测试日期：2015年04月03日";
             // 
@@ -247,16 +247,16 @@ namespace Panda.Reporter.Doc
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333f));
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.36876f));
             this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.36876f));
-            this.tableLayoutPanel4.Controls.Add((System.Windows.Forms.Control)(object)this.A42, 1, 0);
-            this.tableLayoutPanel4.Controls.Add((System.Windows.Forms.Control)(object)this.A41, 0, 0);
-            this.tableLayoutPanel4.Controls.Add((System.Windows.Forms.Control)(object)this.A43, 2, 0);
+            this.tableLayoutPanel4.Controls.Add(this.A42, 1, 0);
+            this.tableLayoutPanel4.Controls.Add(this.A41, 0, 0);
+            this.tableLayoutPanel4.Controls.Add(this.A43, 2, 0);
             this.tableLayoutPanel4.Dock = System.Windows.Forms.DockStyle.Top;
-            ((System.Windows.Forms.Control)(object)this.tableLayoutPanel4).Location = new System.Drawing.Point(0, 84);
+            this.tableLayoutPanel4.Location = new System.Drawing.Point(0, 84);
             this.tableLayoutPanel4.Name = "tableLayoutPanel4";
             this.tableLayoutPanel4.RowCount = 1;
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50f));
             this.tableLayoutPanel4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28f));
-            ((System.Windows.Forms.Control)(object)this.tableLayoutPanel4).Size = new System.Drawing.Size(1006, 28);
+            this.tableLayoutPanel4.Size = new System.Drawing.Size(1006, 28);
             this.tableLayoutPanel4.TabIndex = 16;
             // 
             // A42
@@ -268,11 +268,11 @@ namespace Panda.Reporter.Doc
             this.A42.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A42.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A42.EditValue = "报表编号： ";
-            ((System.Windows.Forms.Control)(object)this.A42).Location = new System.Drawing.Point(338, 3);
+            this.A42.Location = new System.Drawing.Point(338, 3);
             this.A42.Name = "A42";
             this.A42.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A42).Size = new System.Drawing.Size(329, 22);
-            ((System.Windows.Forms.Control)(object)this.A42).TabIndex = 1;
+            this.A42.Size = new System.Drawing.Size(329, 22);
+            this.A42.TabIndex = 1;
             this.A42.Tag = "F112";
             this.A42.TextValue = "报表编号： ";
             // 
@@ -285,11 +285,11 @@ namespace Panda.Reporter.Doc
             this.A41.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A41.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A41.EditValue = "工程名称：示例工程项目";
-            ((System.Windows.Forms.Control)(object)this.A41).Location = new System.Drawing.Point(3, 3);
+            this.A41.Location = new System.Drawing.Point(3, 3);
             this.A41.Name = "A41";
             this.A41.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A41).Size = new System.Drawing.Size(329, 22);
-            ((System.Windows.Forms.Control)(object)this.A41).TabIndex = 0;
+            this.A41.Size = new System.Drawing.Size(329, 22);
+            this.A41.TabIndex = 0;
             this.A41.Tag = "F111";
             this.A41.TextValue = "工程名称：示例工程项目";
             // 
@@ -302,11 +302,11 @@ namespace Panda.Reporter.Doc
             this.A43.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A43.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A43.EditValue = "天气：晴";
-            ((System.Windows.Forms.Control)(object)this.A43).Location = new System.Drawing.Point(673, 3);
+            this.A43.Location = new System.Drawing.Point(673, 3);
             this.A43.Name = "A43";
             this.A43.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A43).Size = new System.Drawing.Size(330, 22);
-            ((System.Windows.Forms.Control)(object)this.A43).TabIndex = 2;
+            this.A43.Size = new System.Drawing.Size(330, 22);
+            this.A43.TabIndex = 2;
             this.A43.Tag = "F113";
             this.A43.TextValue = "天气：晴";
             // 
@@ -316,16 +316,16 @@ namespace Panda.Reporter.Doc
             this.tableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 22.36988f));
             this.tableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 55.37099f));
             this.tableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 22.25914f));
-            this.tableLayoutPanel8.Controls.Add((System.Windows.Forms.Control)(object)this.A32, 1, 0);
-            this.tableLayoutPanel8.Controls.Add((System.Windows.Forms.Control)(object)this.A31, 0, 0);
-            this.tableLayoutPanel8.Controls.Add((System.Windows.Forms.Control)(object)this.A33, 2, 0);
+            this.tableLayoutPanel8.Controls.Add(this.A32, 1, 0);
+            this.tableLayoutPanel8.Controls.Add(this.A31, 0, 0);
+            this.tableLayoutPanel8.Controls.Add(this.A33, 2, 0);
             this.tableLayoutPanel8.Dock = System.Windows.Forms.DockStyle.Top;
-            ((System.Windows.Forms.Control)(object)this.tableLayoutPanel8).Location = new System.Drawing.Point(0, 56);
+            this.tableLayoutPanel8.Location = new System.Drawing.Point(0, 56);
             this.tableLayoutPanel8.Name = "tableLayoutPanel8";
             this.tableLayoutPanel8.RowCount = 1;
             this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50f));
             this.tableLayoutPanel8.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28f));
-            ((System.Windows.Forms.Control)(object)this.tableLayoutPanel8).Size = new System.Drawing.Size(1006, 28);
+            this.tableLayoutPanel8.Size = new System.Drawing.Size(1006, 28);
             this.tableLayoutPanel8.TabIndex = 21;
             // 
             // A32
@@ -337,11 +337,11 @@ namespace Panda.Reporter.Doc
             this.A32.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A32.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A32.EditValue = "第  2  次";
-            ((System.Windows.Forms.Control)(object)this.A32).Location = new System.Drawing.Point(228, 3);
+            this.A32.Location = new System.Drawing.Point(228, 3);
             this.A32.Name = "A32";
             this.A32.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A32).Size = new System.Drawing.Size(551, 22);
-            ((System.Windows.Forms.Control)(object)this.A32).TabIndex = 1;
+            this.A32.Size = new System.Drawing.Size(551, 22);
+            this.A32.TabIndex = 1;
             this.A32.Tag = "F102";
             this.A32.TextValue = "第  2  次";
             // 
@@ -354,11 +354,11 @@ namespace Panda.Reporter.Doc
             this.A31.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A31.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A31.EditValue = "";
-            ((System.Windows.Forms.Control)(object)this.A31).Location = new System.Drawing.Point(3, 3);
+            this.A31.Location = new System.Drawing.Point(3, 3);
             this.A31.Name = "A31";
             this.A31.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A31).Size = new System.Drawing.Size(219, 22);
-            ((System.Windows.Forms.Control)(object)this.A31).TabIndex = 0;
+            this.A31.Size = new System.Drawing.Size(219, 22);
+            this.A31.TabIndex = 0;
             this.A31.Tag = "F101";
             this.A31.TextValue = "";
             // 
@@ -371,11 +371,11 @@ namespace Panda.Reporter.Doc
             this.A33.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A33.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A33.EditValue = "";
-            ((System.Windows.Forms.Control)(object)this.A33).Location = new System.Drawing.Point(785, 3);
+            this.A33.Location = new System.Drawing.Point(785, 3);
             this.A33.Name = "A33";
             this.A33.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A33).Size = new System.Drawing.Size(218, 22);
-            ((System.Windows.Forms.Control)(object)this.A33).TabIndex = 2;
+            this.A33.Size = new System.Drawing.Size(218, 22);
+            this.A33.TabIndex = 2;
             this.A33.Tag = "F103";
             this.A33.TextValue = "";
             // 
@@ -385,16 +385,16 @@ namespace Panda.Reporter.Doc
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 22.36988f));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 55.37099f));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 22.25914f));
-            this.tableLayoutPanel1.Controls.Add((System.Windows.Forms.Control)(object)this.A22, 1, 0);
-            this.tableLayoutPanel1.Controls.Add((System.Windows.Forms.Control)(object)this.A21, 0, 0);
-            this.tableLayoutPanel1.Controls.Add((System.Windows.Forms.Control)(object)this.A23, 2, 0);
+            this.tableLayoutPanel1.Controls.Add(this.A22, 1, 0);
+            this.tableLayoutPanel1.Controls.Add(this.A21, 0, 0);
+            this.tableLayoutPanel1.Controls.Add(this.A23, 2, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Top;
-            ((System.Windows.Forms.Control)(object)this.tableLayoutPanel1).Location = new System.Drawing.Point(0, 28);
+            this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 28);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.RowCount = 1;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50f));
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28f));
-            ((System.Windows.Forms.Control)(object)this.tableLayoutPanel1).Size = new System.Drawing.Size(1006, 28);
+            this.tableLayoutPanel1.Size = new System.Drawing.Size(1006, 28);
             this.tableLayoutPanel1.TabIndex = 26;
             // 
             // A22
@@ -406,11 +406,11 @@ namespace Panda.Reporter.Doc
             this.A22.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A22.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A22.EditValue = "（ 周边建筑物沉降 ）监测报表";
-            ((System.Windows.Forms.Control)(object)this.A22).Location = new System.Drawing.Point(228, 3);
+            this.A22.Location = new System.Drawing.Point(228, 3);
             this.A22.Name = "A22";
             this.A22.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A22).Size = new System.Drawing.Size(551, 22);
-            ((System.Windows.Forms.Control)(object)this.A22).TabIndex = 1;
+            this.A22.Size = new System.Drawing.Size(551, 22);
+            this.A22.TabIndex = 1;
             this.A22.Tag = "F102";
             this.A22.TextValue = "（ 周边建筑物沉降 ）监测报表";
             // 
@@ -423,11 +423,11 @@ namespace Panda.Reporter.Doc
             this.A21.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A21.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A21.EditValue = "";
-            ((System.Windows.Forms.Control)(object)this.A21).Location = new System.Drawing.Point(3, 3);
+            this.A21.Location = new System.Drawing.Point(3, 3);
             this.A21.Name = "A21";
             this.A21.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A21).Size = new System.Drawing.Size(219, 22);
-            ((System.Windows.Forms.Control)(object)this.A21).TabIndex = 0;
+            this.A21.Size = new System.Drawing.Size(219, 22);
+            this.A21.TabIndex = 0;
             this.A21.Tag = "F101";
             this.A21.TextValue = "";
             // 
@@ -440,11 +440,11 @@ namespace Panda.Reporter.Doc
             this.A23.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A23.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A23.EditValue = "共 3 页";
-            ((System.Windows.Forms.Control)(object)this.A23).Location = new System.Drawing.Point(785, 3);
+            this.A23.Location = new System.Drawing.Point(785, 3);
             this.A23.Name = "A23";
             this.A23.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A23).Size = new System.Drawing.Size(218, 22);
-            ((System.Windows.Forms.Control)(object)this.A23).TabIndex = 2;
+            this.A23.Size = new System.Drawing.Size(218, 22);
+            this.A23.TabIndex = 2;
             this.A23.Tag = "F103";
             this.A23.TextValue = "共 3 页";
             // 
@@ -454,16 +454,16 @@ namespace Panda.Reporter.Doc
             this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 22.36988f));
             this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 55.37099f));
             this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 22.25914f));
-            this.tableLayoutPanel7.Controls.Add((System.Windows.Forms.Control)(object)this.A12, 1, 0);
-            this.tableLayoutPanel7.Controls.Add((System.Windows.Forms.Control)(object)this.A11, 0, 0);
-            this.tableLayoutPanel7.Controls.Add((System.Windows.Forms.Control)(object)this.A13, 2, 0);
+            this.tableLayoutPanel7.Controls.Add(this.A12, 1, 0);
+            this.tableLayoutPanel7.Controls.Add(this.A11, 0, 0);
+            this.tableLayoutPanel7.Controls.Add(this.A13, 2, 0);
             this.tableLayoutPanel7.Dock = System.Windows.Forms.DockStyle.Top;
-            ((System.Windows.Forms.Control)(object)this.tableLayoutPanel7).Location = new System.Drawing.Point(0, 0);
+            this.tableLayoutPanel7.Location = new System.Drawing.Point(0, 0);
             this.tableLayoutPanel7.Name = "tableLayoutPanel7";
             this.tableLayoutPanel7.RowCount = 1;
             this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50f));
             this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 28f));
-            ((System.Windows.Forms.Control)(object)this.tableLayoutPanel7).Size = new System.Drawing.Size(1006, 28);
+            this.tableLayoutPanel7.Size = new System.Drawing.Size(1006, 28);
             this.tableLayoutPanel7.TabIndex = 14;
             // 
             // A12
@@ -475,11 +475,11 @@ namespace Panda.Reporter.Doc
             this.A12.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A12.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A12.EditValue = "周边建筑物监测报表";
-            ((System.Windows.Forms.Control)(object)this.A12).Location = new System.Drawing.Point(228, 3);
+            this.A12.Location = new System.Drawing.Point(228, 3);
             this.A12.Name = "A12";
             this.A12.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A12).Size = new System.Drawing.Size(551, 22);
-            ((System.Windows.Forms.Control)(object)this.A12).TabIndex = 1;
+            this.A12.Size = new System.Drawing.Size(551, 22);
+            this.A12.TabIndex = 1;
             this.A12.Tag = "F012";
             this.A12.TextValue = "周边建筑物监测报表";
             // 
@@ -492,11 +492,11 @@ namespace Panda.Reporter.Doc
             this.A11.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A11.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A11.EditValue = "";
-            ((System.Windows.Forms.Control)(object)this.A11).Location = new System.Drawing.Point(3, 3);
+            this.A11.Location = new System.Drawing.Point(3, 3);
             this.A11.Name = "A11";
             this.A11.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A11).Size = new System.Drawing.Size(219, 22);
-            ((System.Windows.Forms.Control)(object)this.A11).TabIndex = 0;
+            this.A11.Size = new System.Drawing.Size(219, 22);
+            this.A11.TabIndex = 0;
             this.A11.Tag = "F011";
             this.A11.TextValue = "";
             // 
@@ -509,11 +509,11 @@ namespace Panda.Reporter.Doc
             this.A13.DataType = Panda.Reporter.Doc.EnumRPDataType.enumFixed;
             this.A13.Dock = System.Windows.Forms.DockStyle.Fill;
             this.A13.EditValue = "";
-            ((System.Windows.Forms.Control)(object)this.A13).Location = new System.Drawing.Point(785, 3);
+            this.A13.Location = new System.Drawing.Point(785, 3);
             this.A13.Name = "A13";
             this.A13.NeedCheck = false;
-            ((System.Windows.Forms.Control)(object)this.A13).Size = new System.Drawing.Size(218, 22);
-            ((System.Windows.Forms.Control)(object)this.A13).TabIndex = 2;
+            this.A13.Size = new System.Drawing.Size(218, 22);
+            this.A13.TabIndex = 2;
             this.A13.Tag = "F103";
             this.A13.TextValue = "";
             // 
@@ -521,11 +521,11 @@ namespace Panda.Reporter.Doc
             // 
             base.AutoScaleDimensions = new System.Drawing.SizeF(7f, 14f);
             base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            ((System.Windows.Forms.Control)(object)this).Controls.Add((System.Windows.Forms.Control)(object)this.xtraScrollableControl1);
+            this.Controls.Add(this.xtraScrollableControl1);
             base.Name = "GridPageSetUI01";
-            ((System.Windows.Forms.Control)(object)this).Size = new System.Drawing.Size(1006, 606);
-            ((System.Windows.Forms.Control)(object)this).Controls.SetChildIndex((System.Windows.Forms.Control)(object)this.xtraScrollableControl1, 0);
-            ((System.Windows.Forms.Control)(object)this.xtraScrollableControl1).ResumeLayout(false);
+            this.Size = new System.Drawing.Size(1006, 606);
+            this.Controls.SetChildIndex(this.xtraScrollableControl1, 0);
+            this.xtraScrollableControl1.ResumeLayout(false);
             this.tableLayoutPanel2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)this.gridControl1).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.gridView1).EndInit();
