@@ -57,20 +57,20 @@ namespace Panda.Reporter.Doc
                 sr.Dispose();
                 // Lines are split on '\n' only, so a CRLF file leaves '\r' on each line; the Trim
                 // calls below remove it from both fields.
-                string[] itemss = strcontent.Split(new char[] { '\n' });
-                for (int i = 0; i < itemss.Length; i++)
+                string[] lines = strcontent.Split(new char[] { '\n' });
+                for (int i = 0; i < lines.Length; i++)
                 {
                     // The comment check runs on the untrimmed line, so a line with leading spaces
                     // before "//" is parsed as data.
-                    if (itemss[i].IndexOf("//") == 0)//双斜杠为对当前行的注释
+                    if (lines[i].IndexOf("//") == 0)//双斜杠为对当前行的注释
                     {
                         continue;
                     }
-                    if (itemss[i].Trim().Length <= 0)
+                    if (lines[i].Trim().Length <= 0)
                         continue;
                     // The split is on every ':', so a tag string that contains ':' keeps only the
                     // text before its second colon. Lines with no colon are skipped.
-                    string[] colSplit = itemss[i].Split(new char[] { ':' });
+                    string[] colSplit = lines[i].Split(new char[] { ':' });
                     if (colSplit.Length < 2) continue;
 
                     // The first field becomes Name and the second becomes TagStr, with an empty
@@ -79,9 +79,9 @@ namespace Panda.Reporter.Doc
 
                 }
             }
-            catch (Exception eee)
+            catch (Exception ex)
             {
-                LogUtil.WriteLog(eee, 1835, "");
+                LogUtil.WriteLog(ex, 1835, "");
             }
         }
 
@@ -98,13 +98,13 @@ namespace Panda.Reporter.Doc
             for (int i = 0; i < collectionOfItemWordTagInfo.Count; i++)
             {
                 // Lookup matches either Name or TagStr. Names with no match are skipped.
-                IteminfoWord tempcol = this[collectionOfItemWordTagInfo[i].Name];
-                if (tempcol == null)
+                IteminfoWord item = this[collectionOfItemWordTagInfo[i].Name];
+                if (item == null)
                 {
                     continue;
                 }
 
-                tempcol.Value = collectionOfItemWordTagInfo[i].Value;
+                item.Value = collectionOfItemWordTagInfo[i].Value;
             }
         }
 
@@ -221,14 +221,12 @@ namespace Panda.Reporter.Doc
         /// <param name="value"></param>
         public void AddItem(string tagStr, string value)
         {
-            IteminfoWord tempdata = new IteminfoWord(tagStr, value);
-            this.AddItem(tempdata);
+            this.AddItem(new IteminfoWord(tagStr, value));
         }
 
         public void AddItem(string name, string tagStr, string value)
         {
-            IteminfoWord tempdata = new IteminfoWord(name, tagStr, value);
-            this.AddItem(tempdata);
+            this.AddItem(new IteminfoWord(name, tagStr, value));
         }
 
         /// <summary>
@@ -257,14 +255,14 @@ namespace Panda.Reporter.Doc
             get { return this.m_Datas.Count; }
         }
 
-        private string _mTemplateTemplateConfigFilePath = "";
+        private string _mTemplateConfigFilePath = "";
         /// <summary>
         /// 模板组合类文件的路径
         /// </summary>
         public string TemplateConfigFilePath
         {
-            set { _mTemplateTemplateConfigFilePath = value; }
-            get { return _mTemplateTemplateConfigFilePath; }
+            set { _mTemplateConfigFilePath = value; }
+            get { return _mTemplateConfigFilePath; }
         }
         /// <summary>
         /// 清除

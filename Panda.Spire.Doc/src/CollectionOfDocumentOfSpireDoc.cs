@@ -78,7 +78,6 @@ namespace Panda.Spire.Doc
         {
             foreach (DocumentOfSpireDoc data in this.m_Datas)
             {
-                string name=System.IO.Path.GetFileNameWithoutExtension(filefullname);
                 if (data.FileFullName.ToLower().Trim() == filefullname.ToLower().Trim())
                 {
                     return true;
@@ -130,18 +129,18 @@ namespace Panda.Spire.Doc
         public override string ToString()
         {
             // Joins the items' text with newlines; empty when there are no items.
-            string mSqlString = "";
+            string text = "";
 
-            if (m_Datas == null) return mSqlString;
+            if (m_Datas == null) return text;
             for (int i = 0; i < m_Datas.Count; i++)
             {
-                if (i == 0) mSqlString = m_Datas[i].ToString();
+                if (i == 0) text = m_Datas[i].ToString();
                 else
                 {
-                    mSqlString = mSqlString + "\n" + m_Datas[i].ToString();
+                    text = text + "\n" + m_Datas[i].ToString();
                 }
             }
-            return mSqlString;
+            return text;
         }
     }
 

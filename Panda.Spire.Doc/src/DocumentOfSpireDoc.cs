@@ -109,7 +109,7 @@ namespace Panda.Spire.Doc
         /// </summary>
         /// <param name="picture"></param>
         /// <returns>false when the picture file can't be read or added</returns>
-        public bool AppendAddPicture(string picture, int wdith=650)
+        public bool AppendAddPicture(string picture, int width=650)
         {
             try
             {
@@ -120,8 +120,8 @@ namespace Panda.Spire.Doc
                 source.Dispose();
                 // Height must be computed before Width is overwritten, because the ratio uses the
                 // old width.
-                pic.Height = pic.Height * wdith / pic.Width;
-                pic.Width = wdith;
+                pic.Height = pic.Height * width / pic.Width;
+                pic.Width = width;
                 return true;
             }
             catch (Exception)
@@ -145,14 +145,12 @@ namespace Panda.Spire.Doc
                 if (insertSectionIndex >= 0)
                 {
                     Paragraph par = this.mDocument.Sections[insertSectionIndex].AddParagraph();
-                    TextRange sr = par.AppendText(text);
-                    return sr;
+                    return par.AppendText(text);
                 }
                 else
                 {
                     Paragraph par = this.mDocument.LastSection.AddParagraph();
-                    TextRange sr = par.AppendText(text);
-                    return sr;
+                    return par.AppendText(text);
                 }
             }
             catch (Exception)
@@ -295,14 +293,11 @@ namespace Panda.Spire.Doc
         {
             Regex regchina = new Regex("^[^\x00-\xFF]");
 
-            Regex regshu = new Regex("^[0-9]");
-
             char[] cs = line.ToCharArray();
             float len = 0;
             for (int i = 0; i < cs.Length; i++)
             {
-                string temp = cs[i].ToString();
-                if (regchina.IsMatch(temp))
+                if (regchina.IsMatch(cs[i].ToString()))
                 {
                     len += 2.5f;
                 }
@@ -369,7 +364,7 @@ namespace Panda.Spire.Doc
         /// </summary>
         public DocPicture getDocPicture(int pictureIndex, int sectionIndex = 0)
         {
-            int argumentindex = -1;
+            int currentIndex = -1;
 
 
             Section section = getSection(sectionIndex);
@@ -377,17 +372,16 @@ namespace Panda.Spire.Doc
             for (int i = 0; i < section.Paragraphs.Count; i++)
             {
                 Paragraph para = section.Paragraphs[i];
-                foreach (ParagraphBase clone in para.Items)
+                foreach (ParagraphBase item in para.Items)
                 {
-                    if (clone.DocumentObjectType == DocumentObjectType.Picture)
+                    if (item.DocumentObjectType == DocumentObjectType.Picture)
                     { 
                      
-                        argumentindex++;
+                        currentIndex++;
 
-                        if (argumentindex == pictureIndex)
+                        if (currentIndex == pictureIndex)
                         {
-                            DocPicture DocPicture = clone as DocPicture;
-                            return DocPicture;
+                            return item as DocPicture;
                         }
 
                     }
@@ -400,9 +394,9 @@ namespace Panda.Spire.Doc
             foreach (ITable table in section.Tables)
             {
                 // The count carries on into the tables: their pictures follow those already passed.
-                DocPicture DocPicture = getDocPicture(table, pictureIndex - argumentindex - 1);
-                if (DocPicture != null) return DocPicture;
-                for (int n = 0; getDocPicture(table, n) != null; n++) argumentindex++;
+                DocPicture picture = getDocPicture(table, pictureIndex - currentIndex - 1);
+                if (picture != null) return picture;
+                for (int n = 0; getDocPicture(table, n) != null; n++) currentIndex++;
 
             }
 
@@ -453,7 +447,7 @@ namespace Panda.Spire.Doc
         }
         public DocPicture getDocPicture(ITable iTable,  int pictureIndex = 0)
         {
-            int argumentindex = -1;
+            int currentIndex = -1;
 
 
             foreach (TableRow row in iTable.Rows)
@@ -462,17 +456,16 @@ namespace Panda.Spire.Doc
                 {
                     foreach (Paragraph para in cell.Paragraphs)
                     {
-                        foreach (ParagraphBase clone in para.Items)
+                        foreach (ParagraphBase item in para.Items)
                         { 
  
-                            if (clone.DocumentObjectType == DocumentObjectType.Picture)
+                            if (item.DocumentObjectType == DocumentObjectType.Picture)
                             {
                                
-                                argumentindex++;
-                                if (argumentindex == pictureIndex)
+                                currentIndex++;
+                                if (currentIndex == pictureIndex)
                                 {
-                                    DocPicture DocPicture = clone as DocPicture;
-                                    return DocPicture;
+                                    return item as DocPicture;
                                 }
 
                             }
@@ -543,8 +536,7 @@ namespace Panda.Spire.Doc
         public TableOfSpireDoc GetTableAsOfSpireDoc(int tableIndex)
         {
             // The index runs over tables of all sections in order, not per section.
-            TableOfSpireDoc table = new TableOfSpireDoc(this.getTable(tableIndex));
-            return table;
+            return new TableOfSpireDoc(this.getTable(tableIndex));
         }
         /// <summary>
         /// 得到指定索引的表格

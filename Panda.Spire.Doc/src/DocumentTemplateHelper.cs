@@ -35,8 +35,7 @@ namespace Panda.Spire.Doc
                 global::Spire.Doc.Document doc= OpenDoc(docfullname);
                 // The document can be null when the file is missing. Whether DocumentOfSpireDoc
                 // accepts a null document is not shown here.
-                DocumentOfSpireDoc result = new DocumentOfSpireDoc(doc);
-                return result;
+                return new DocumentOfSpireDoc(doc);
             }
             catch (System.Exception error)
             {
@@ -60,10 +59,10 @@ namespace Panda.Spire.Doc
                 foreach (string file in filenames)
                 {
                     
-                    DocumentOfSpireDoc i = new DocumentOfSpireDoc();
-                                      if (i.LoadDoc(file))
+                    DocumentOfSpireDoc document = new DocumentOfSpireDoc();
+                                      if (document.LoadDoc(file))
                       {                           
-                          col.AddItem(i);
+                          col.AddItem(document);
                     }
                 }
 
@@ -214,21 +213,21 @@ namespace Panda.Spire.Doc
             {
                 // Each column starts again from starttbrow, so merging one column does not shift
                 // the row range used for the next.
-                int starrow = starttbrow;
+                int startrow = starttbrow;
                 int endrow = starttbrow;
-                while (starrow < mTable.Rows.Count)
+                while (startrow < mTable.Rows.Count)
                 {
                     // The text comparison runs before the bounds check, but the indexer returns ""
                     // beyond the last row, so it never throws. The bounds check stops endrow at
                     // the last row.
-                    while (this[starrow, col] == this[endrow + 1, col] && endrow < mTable.Rows.Count - 1)//如果后一行相等则继续向下执行
+                    while (this[startrow, col] == this[endrow + 1, col] && endrow < mTable.Rows.Count - 1)//如果后一行相等则继续向下执行
                     {
                         endrow++;
                     }
-                    // A run of one row is still passed in, with starrow equal to endrow. endrow is
-                    // never reset, so the next run's comparison starts at the new starrow.
-                    mTable.ApplyVerticalMerge(col, starrow, endrow);                   
-                    starrow = endrow + 1;
+                    // A run of one row is still passed in, with startrow equal to endrow. endrow is
+                    // never reset, so the next run's comparison starts at the new startrow.
+                    mTable.ApplyVerticalMerge(col, startrow, endrow);                   
+                    startrow = endrow + 1;
                 }
             }
         }
@@ -426,7 +425,7 @@ namespace Panda.Spire.Doc
                         return item;
                     }
                     // The tag is matched the same way, ignoring case and surrounding spaces.
-                    if (item.TagStr.ToString().ToLower().Trim() == name.ToLower().Trim())
+                    if (item.TagStr.ToLower().Trim() == name.ToLower().Trim())
                     {
                         return item;
                     }
@@ -496,8 +495,7 @@ namespace Panda.Spire.Doc
             /// <param name="value">值</param>
         public void AddItem( string tagStr, string value)
         {
-            ItemInfoWord infoRow = new ItemInfoWord(tagStr, value);
-            this.AddItem(infoRow);
+            this.AddItem(new ItemInfoWord(tagStr, value));
         }
         /// <summary>
         /// 加入Value项
@@ -507,8 +505,7 @@ namespace Panda.Spire.Doc
         /// <param name="value">值</param>
         public void AddItem(string name, string tagStr, string value)
         {
-            ItemInfoWord infoRow = new ItemInfoWord(name,tagStr, value);
-            this.AddItem(infoRow);
+            this.AddItem(new ItemInfoWord(name,tagStr, value));
         }
 
         /// <summary>
@@ -532,10 +529,10 @@ namespace Panda.Spire.Doc
         /// </summary>
         public string TemplateConfigFilePath
         {
-            get { return _mTemplateTemplateConfigFilePath; }
-            set { _mTemplateTemplateConfigFilePath = value; }
+            get { return _mTemplateConfigFilePath; }
+            set { _mTemplateConfigFilePath = value; }
         }
-        private string _mTemplateTemplateConfigFilePath = "";
+        private string _mTemplateConfigFilePath = "";
         /// <summary>
         /// 清空
         /// </summary>
