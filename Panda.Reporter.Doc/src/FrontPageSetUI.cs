@@ -44,8 +44,7 @@ namespace Panda.Reporter.Doc
         /// </summary>
         private void initHash()
         {
-           List<ITextEditRP> list= getTextEdits();
-           foreach (ITextEditRP iText in list)
+           foreach (ITextEditRP iText in getTextEdits())
            {
                if (!mHashControl.Contains(iText.CName))
                {
@@ -197,8 +196,7 @@ namespace Panda.Reporter.Doc
                 {
                     if (this.xtraScrollableControl1.Controls[i] is ITextEditRP)
                     {
-                        ITextEditRP iTextEdit = (ITextEditRP)this.xtraScrollableControl1.Controls[i];
-                        textEditList.Add(iTextEdit);
+                        textEditList.Add((ITextEditRP)this.xtraScrollableControl1.Controls[i]);
                     }
                     else if (this.xtraScrollableControl1.Controls[i] is TableLayoutPanel)
                     {
@@ -211,8 +209,7 @@ namespace Panda.Reporter.Doc
                     {
                         if (tableLayoutPanelList[i].Controls[j] is ITextEditRP)
                         {
-                            ITextEditRP iTextEdit = (ITextEditRP)tableLayoutPanelList[i].Controls[j];
-                            textEditList.Add(iTextEdit);
+                            textEditList.Add((ITextEditRP)tableLayoutPanelList[i].Controls[j]);
                         }
 
                     }
@@ -230,8 +227,7 @@ namespace Panda.Reporter.Doc
         }
         public void setTextEditStyle()
         {
-            List<ITextEditRP> list = getTextEdits();
-            foreach (ITextEditRP iText in list)
+            foreach (ITextEditRP iText in getTextEdits())
             {
                 iText.SetTextStyle();
             }
@@ -243,8 +239,7 @@ namespace Panda.Reporter.Doc
         /// </summary>
         public void EditBtnClick()
         {
-            List<ITextEditRP> list = getTextEdits();
-            foreach (ITextEditRP iText in list)
+            foreach (ITextEditRP iText in getTextEdits())
             {
                 iText.EditView=btnEditC.Checked;
                 if (btnEditC.Checked)
@@ -267,8 +262,7 @@ namespace Panda.Reporter.Doc
         public Hashtable getTextEditValue()
         {
             Hashtable hash = new Hashtable();
-            List<ITextEditRP> list = getTextEdits();
-            foreach (ITextEditRP iText in list)
+            foreach (ITextEditRP iText in getTextEdits())
             { 
                 // Only values typed enumFixed or enumUnkown are saved, keyed by CName. Of edits that
                 // share a CName only the first is saved, as initHash keeps only the first.

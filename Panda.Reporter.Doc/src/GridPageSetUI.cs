@@ -109,8 +109,7 @@ namespace Panda.Reporter.Doc
         }
         private void initHash()
         {
-            List<ITextEditRP> listRP = getTextEdits(); 
-            foreach (ITextEditRP item in listRP)
+            foreach (ITextEditRP item in getTextEdits())
             {
                 // The first text edit with a given CName wins; later duplicates are never
                 // reachable through setValue or setNeedChecked.
@@ -239,8 +238,7 @@ namespace Panda.Reporter.Doc
                 {
                     if (xtraScrollableControl1.Controls[i] is ITextEditRP)
                     {
-                        ITextEditRP text = xtraScrollableControl1.Controls[i] as ITextEditRP;
-                        list.Add(text);
+                        list.Add(xtraScrollableControl1.Controls[i] as ITextEditRP);
                     }
                     else if (xtraScrollableControl1.Controls[i] is TableLayoutPanel)
                     {
@@ -253,8 +251,7 @@ namespace Panda.Reporter.Doc
                     {
                         if (listPanel[i].Controls[j] is ITextEditRP)
                         {
-                            ITextEditRP text = listPanel[i].Controls[j] as ITextEditRP;
-                            list.Add(text);
+                            list.Add(listPanel[i].Controls[j] as ITextEditRP);
                         }
                     }
                 }
@@ -271,8 +268,7 @@ namespace Panda.Reporter.Doc
         /// </summary>
         public void setTextEditStyle()
         {
-            List<ITextEditRP> list = getTextEdits();
-            foreach (ITextEditRP item in list)
+            foreach (ITextEditRP item in getTextEdits())
             {
                 item.SetTextStyle();
             }
@@ -285,9 +281,7 @@ namespace Panda.Reporter.Doc
         /// </summary>
         public void EditBtnClick()
         {
-            List<ITextEditRP> listET = getTextEdits();
-
-            foreach (ITextEditRP item in listET)
+            foreach (ITextEditRP item in getTextEdits())
             {
                 item.EditView = btnEditC.Checked;
                 if (btnEditC.Checked)
@@ -315,10 +309,9 @@ namespace Panda.Reporter.Doc
         public Hashtable getTextEditValue()
         {
             //列表存储键值对
-            Hashtable list = new Hashtable();
+            Hashtable values = new Hashtable();
             //获取所有非表格文本框
-            List<ITextEditRP> rps = getTextEdits();
-            foreach (ITextEditRP item in rps)
+            foreach (ITextEditRP item in getTextEdits())
             {
                 // Only enumFixed and enumUnkown fields are saved; a null item is skipped here
                 // rather than added.
@@ -326,10 +319,10 @@ namespace Panda.Reporter.Doc
                     continue;
                 // Of text edits that share a CName only the first is saved, as initHash keeps only
                 // the first.
-                if (!list.Contains(item.CName))
-                    list.Add(item.CName, item.TextValue);
+                if (!values.Contains(item.CName))
+                    values.Add(item.CName, item.TextValue);
             }
-            return list;
+            return values;
         }
         /// <summary>
         /// 加载配置

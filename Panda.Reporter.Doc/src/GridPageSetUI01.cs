@@ -20,7 +20,7 @@ namespace Panda.Reporter.Doc
             // The table is rebuilt on every call and replaces any earlier one, so the grid columns
             // are regenerated from this data source before the loop below styles them.
             mDataTable = ReportDataHelper.getReportDataTableForCeQi(ceqiItem,
-                PD.Terminal.Project.OnlineUtilHelper.GroupItemKey, "tb_surveypoint");
+                PD.Terminal.Project.OnlineUtilHelper.GroupItemKey, DBUtil.TB_tb_surveypoint);
             this.gridControl1.DataSource = mDataTable;
             // Columns exist only after DataSource is set; styling them earlier would find none.
             for (int i = 0; i < gridView1.Columns.Count; i++)

@@ -99,11 +99,9 @@ namespace Panda.Reporter.Doc
             // One entry per editor in getTextEdits order, named by CName and holding its current
             // TextValue.
             CollectionOfWordItem coll = new CollectionOfWordItem();
-            List<ITextEditRP> lsttextRps = getTextEdits();
-            foreach (ITextEditRP rp in lsttextRps)
+            foreach (ITextEditRP rp in getTextEdits())
             {
-                ItemInfoWord word = new ItemInfoWord(rp.CName, rp.TextValue);
-                coll.AddItem(word);
+                coll.AddItem(new ItemInfoWord(rp.CName, rp.TextValue));
             }
             return coll;
         }
@@ -112,8 +110,7 @@ namespace Panda.Reporter.Doc
         /// </summary>
         private void initHash()
         {
-            List<ITextEditRP> lsttextRps = getTextEdits();
-            foreach (ITextEditRP rp in lsttextRps)
+            foreach (ITextEditRP rp in getTextEdits())
             {
                 // Keyed by CName. On a duplicate name the first editor found is kept, and later
                 // ones cannot be reached by code.
@@ -249,8 +246,7 @@ namespace Panda.Reporter.Doc
                 {
                     if (this.ScrollableControl.Controls[i] is ITextEditRP)
                     {
-                        ITextEditRP rp = this.ScrollableControl.Controls[i] as ITextEditRP;
-                        lst.Add(rp);
+                        lst.Add(this.ScrollableControl.Controls[i] as ITextEditRP);
                     }
                     else if (this.ScrollableControl.Controls[i] is TableLayoutPanel)
                     {
@@ -263,8 +259,7 @@ namespace Panda.Reporter.Doc
                     {
                         if (lstTp[k].Controls[c] is ITextEditRP)
                         {
-                            ITextEditRP rp = lstTp[k].Controls[c] as ITextEditRP;
-                            lst.Add(rp);
+                            lst.Add(lstTp[k].Controls[c] as ITextEditRP);
                         }
                     }
                 }
@@ -280,8 +275,7 @@ namespace Panda.Reporter.Doc
         /// </summary>
         public void setTextEditStyle()
         {
-            List<ITextEditRP> lst = getTextEdits();
-            foreach (ITextEditRP rp in lst)
+            foreach (ITextEditRP rp in getTextEdits())
             {
                 rp.SetTextStyle();
             }
@@ -291,8 +285,7 @@ namespace Panda.Reporter.Doc
         /// </summary>
         public void EditBtnClick()
         {
-            List<ITextEditRP> lst = getTextEdits();
-            foreach (ITextEditRP rp in lst)
+            foreach (ITextEditRP rp in getTextEdits())
             {
                 rp.EditView = ckEdit.Checked;
                 if (ckEdit.Checked)
@@ -311,8 +304,7 @@ namespace Panda.Reporter.Doc
         public Hashtable getTextEditValue()
         {
             Hashtable tb = new Hashtable();
-            List<ITextEditRP> lst = getTextEdits();
-            foreach (ITextEditRP rp in lst)
+            foreach (ITextEditRP rp in getTextEdits())
             {
                 // Only typed-in (enumFixed) or unknown-type fields are saved. Of editors that
                 // share a CName only the first is saved, as initHash keeps only the first.

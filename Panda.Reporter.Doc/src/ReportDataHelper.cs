@@ -24,8 +24,7 @@ namespace Panda.Reporter.Doc
             // Only the point name is filled; elevation and change columns stay DBNull for the
             // caller to fill. There is one row per point, in the order of pointItems.Datas.
             DataTable newTable = getTableStruct();
-            List<IPointItem> lstpoint = pointItems.Datas;
-            foreach (IPointItem item in lstpoint)
+            foreach (IPointItem item in pointItems.Datas)
             {
                 DataRow row = newTable.NewRow();
                 row["f_pointname"] = item.Name;
@@ -36,11 +35,10 @@ namespace Panda.Reporter.Doc
         /// <summary>
         /// 获取空的报表数据表
         /// </summary>
-        public static DataTable getReportDataTableForCeQi(CeQiItem ceqiitem, String groupkey, string tablename = "tb_surveypoint")
+        public static DataTable getReportDataTableForCeQi(CeQiItem ceqiitem, String groupkey, string tablename = DBUtil.TB_tb_surveypoint)
         {
             // Returns the column structure with no rows; the arguments do not change the result.
-            DataTable newTable = getTableStruct();
-            return newTable;
+            return getTableStruct();
         }
         /// <summary>
         /// 获取表结构
