@@ -12,8 +12,11 @@ using A = DocumentFormat.OpenXml.Drawing;
 
 namespace Enterprise.Tests
 {
-    /// <summary>The slips of the first commit that gave wrong results, each mended.</summary>
-    public class SlipTests
+    /// <summary>
+    /// The rules the jobs rest on: tag lookup, what the pages save and hand on, picture counting and
+    /// the editors' designer settings.
+    /// </summary>
+    public class RuleTests
     {
         private static readonly ProjectItem Project = new ProjectItem { Key = "P1", GCMC = "示例工程" };
         private static readonly CeQiItem CeQi = new CeQiItem { QiCap = "第  3  次", TimeTag = "20261201093000" };
