@@ -64,7 +64,7 @@ namespace Panda.Reporter.Doc
             this.tableLayoutPanel8.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
             this.tableLayoutPanel7.SuspendLayout();
-            base.SuspendLayout();
+            this.SuspendLayout();
             // 
             // xtraScrollableControl1
             // 
@@ -519,10 +519,10 @@ namespace Panda.Reporter.Doc
             // 
             // GridPageSetUI01
             // 
-            base.AutoScaleDimensions = new System.Drawing.SizeF(7f, 14f);
-            base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7f, 14f);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.xtraScrollableControl1);
-            base.Name = "GridPageSetUI01";
+            this.Name = "GridPageSetUI01";
             this.Size = new System.Drawing.Size(1006, 606);
             this.Controls.SetChildIndex(this.xtraScrollableControl1, 0);
             this.xtraScrollableControl1.ResumeLayout(false);
@@ -534,7 +534,7 @@ namespace Panda.Reporter.Doc
             this.tableLayoutPanel8.ResumeLayout(false);
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel7.ResumeLayout(false);
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         #endregion

@@ -22,7 +22,7 @@ namespace Panda.Spire.Doc
                 CollectionOfDocumentOfSpireDoc templates = DocumentTemplateHelper.GetTemplates(path);
 
                 templates[1].setText("222", "示例项目001");
-                SectionCollection lists = templates[0].getSections();
+                SectionCollection sections = templates[0].getSections();
 
                 //数据导出的方式
                 System.Data.DataTable dt = new System.Data.DataTable();
@@ -61,7 +61,7 @@ namespace Panda.Spire.Doc
                 //模板合并
                 Section sectiontarget = templates[1].getSection(0);
 
-                lists.Add(sectiontarget.Clone());
+                sections.Add(sectiontarget.Clone());
                 // Index 1 is the second section present after the clone was appended.
                 templates[0].Document.Sections.RemoveAt(1);
            
