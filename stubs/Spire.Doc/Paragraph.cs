@@ -107,7 +107,7 @@ namespace Spire.Doc.Fields
             return new W.Drawing(
                 new DW.Inline(
                     new DW.Extent { Cx = 0, Cy = 0 },
-                    new DW.DocProperties { Id = (UInt32Value)(uint)id, Name = "Picture " + id },
+                    new DW.DocProperties { Id = (uint)id, Name = "Picture " + id },
                     new A.Graphic(new A.GraphicData(
                         new DocumentFormat.OpenXml.Drawing.Pictures.Picture(
                             new DocumentFormat.OpenXml.Drawing.Pictures.NonVisualPictureProperties(

@@ -150,7 +150,7 @@ namespace Spire.Doc
             {
                 if (Element.TableRowProperties == null) Element.TableRowProperties = new W.TableRowProperties();
                 foreach (W.TableRowHeight old in Element.TableRowProperties.Elements<W.TableRowHeight>().ToList()) old.Remove();
-                Element.TableRowProperties.AppendChild(new W.TableRowHeight { Val = (UInt32Value)(uint)Math.Round(value * 20) });
+                Element.TableRowProperties.AppendChild(new W.TableRowHeight { Val = (uint)Math.Round(value * 20) });
             }
         }
 
